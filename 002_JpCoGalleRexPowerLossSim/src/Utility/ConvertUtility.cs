@@ -342,7 +342,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// </summary>
         /// <param name="value">変換元値</param>
         /// <returns>変換結果</returns>
-        public static string DecimalToString(decimal value)
+        public static string DecimalToString(this decimal value)
         {
             return ConvertUtility.DecimalToString(value, null, false);
         }

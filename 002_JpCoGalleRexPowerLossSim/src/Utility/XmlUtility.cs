@@ -18,7 +18,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="xPath"><see cref="XmlNode"/>のパス</param>
         /// <param name="result">要素インスタンス。存在しない場合はnull。</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetElementTextAsString(XmlElement baseElement, string xPath, out string result)
+        public static bool TryGetElementTextAsString(this XmlElement baseElement, string xPath, out string result)
         {
             if (baseElement == null)
             {
@@ -55,7 +55,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="xPath"><see cref="XmlNode"/>のパス</param>
         /// <param name="result">値</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetElementTextAsDecimal(XmlElement baseElement, string xPath, out decimal result)
+        public static bool TryGetElementTextAsDecimal(this XmlElement baseElement, string xPath, out decimal result)
         {
             // The result stays 0 on every false return.
             result = default(decimal);
@@ -88,7 +88,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="xPath"><see cref="XmlNode"/>のパス</param>
         /// <param name="result">値</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetElementTextAsInt32(XmlElement baseElement, string xPath, out int result)
+        public static bool TryGetElementTextAsInt32(this XmlElement baseElement, string xPath, out int result)
         {
             result = 0;
             string value = String.Empty;
@@ -118,7 +118,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="xPath"><see cref="XmlNode"/>のパス</param>
         /// <param name="result">値</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetElementTextAsEnum<TEnum>(XmlElement baseElement, string xPath, out int result)
+        public static bool TryGetElementTextAsEnum<TEnum>(this XmlElement baseElement, string xPath, out int result)
         {
             result = 0;
             int intValue;
@@ -147,7 +147,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="attributeName">属性名</param>
         /// <param name="result">値</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetAttributeAsString(XmlElement element, string attributeName, out string result)
+        public static bool TryGetAttributeAsString(this XmlElement element, string attributeName, out string result)
         {
             if (element == null)
             {
@@ -181,7 +181,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="attributeName">属性名</param>
         /// <param name="result">値</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetAttributeAsInt32(XmlElement element, string attributeName, out int result)
+        public static bool TryGetAttributeAsInt32(this XmlElement element, string attributeName, out int result)
         {
             result = 0;
             string stringValue = String.Empty;
@@ -211,7 +211,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// <param name="attributeName">属性名</param>
         /// <param name="result">値</param>
         /// <returns>処理結果</returns>
-        public static bool TryGetAttributeAsEnum<TEnum>(XmlElement element, string attributeName, out int result)
+        public static bool TryGetAttributeAsEnum<TEnum>(this XmlElement element, string attributeName, out int result)
         {
             result = 0;
             int intValue;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
 using Jp.Co.GalleRex.PowerLossSim.Models;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Env;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 {

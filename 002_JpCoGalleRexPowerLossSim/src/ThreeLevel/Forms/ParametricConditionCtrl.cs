@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.IO;
 using Jp.Co.GalleRex.PowerLossSim.Models;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Utils;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms;
 using Jp.Co.GalleRex.PowerLossSim.Forms;
 using System.Linq;

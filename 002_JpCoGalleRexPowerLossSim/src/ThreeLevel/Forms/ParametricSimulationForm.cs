@@ -1,5 +1,4 @@
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.IO;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Multilanguage;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 using System;

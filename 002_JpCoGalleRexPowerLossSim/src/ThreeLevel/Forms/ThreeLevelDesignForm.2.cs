@@ -2,9 +2,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 {
     using Jp.Co.GalleRex.PowerLossSim.Forms;
     using Jp.Co.GalleRex.PowerLossSim.Models;
-    using Jp.Co.GalleRex.PowerLossSim.Properties;
-    using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Models;
-    using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Models.Calculation;
     using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
     using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
     using Jp.Co.GalleRex.PowerLossSim.Utility;

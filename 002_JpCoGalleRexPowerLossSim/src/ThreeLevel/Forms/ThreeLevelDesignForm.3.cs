@@ -8,11 +8,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 using Jp.Co.GalleRex.PowerLossSim.Models;
-using Jp.Co.GalleRex.PowerLossSim.Reports;
-using Jp.Co.GalleRex.PowerLossSim.Repositories;
 using Jp.Co.GalleRex.PowerLossSim.Utility;
-using Jp.Co.GalleRex.PowerLossSim.Validation;
-using Jp.Co.GalleRex.PowerLossSim.Views;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 {

@@ -4,7 +4,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
     using System.Linq;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
-    using Jp.Co.GalleRex.PowerLossSim.Exceptions;
     using Jp.Co.GalleRex.PowerLossSim.Forms;
     using Jp.Co.GalleRex.PowerLossSim.Models;
     /// <summary>

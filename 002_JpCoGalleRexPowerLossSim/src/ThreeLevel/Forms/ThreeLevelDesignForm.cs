@@ -6,12 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Jp.Co.GalleRex.PowerLossSim.Forms;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.ViewInformations;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
-using Jp.Co.GalleRex.PowerLossSim.ViewInformations;
-using Jp.Co.GalleRex.PowerLossSim.Graphs;
-using Jp.Co.GalleRex.PowerLossSim.Simulator;
-using Jp.Co.GalleRex.PowerLossSim.Simulator.ThreeLevel;
 using Jp.Co.GalleRex.PowerLossSim.Utility;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms

@@ -5,11 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using Jp.Co.GalleRex.PowerLossSim.Presenters;
-using Jp.Co.GalleRex.PowerLossSim.Properties;
-using Jp.Co.GalleRex.PowerLossSim.Simulators;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Designs;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Models;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 using Jp.Co.GalleRex.PowerLossSim.Utility;
 

@@ -1,4 +1,3 @@
-using Jp.Co.GalleRex.PowerLossSim.MainProcess;
 using Jp.Co.GalleRex.PowerLossSim.Models;
 using System;
 using System.Collections.Generic;

@@ -6,15 +6,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Jp.Co.GalleRex.PowerLossSim.Enums;
 using Jp.Co.GalleRex.PowerLossSim.Models;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Commands.Form.Menu;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Controls.UserControl;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Validators.Compare;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Validators.Range;
 using Jp.Co.GalleRex.PowerLossSim.Utility;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Utility;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 {

@@ -1,12 +1,4 @@
-using Jp.Co.GalleRex.PowerLossSim.ApplicationSystemDesign.Designer.ThreeLevel.Lib;
-using Jp.Co.GalleRex.PowerLossSim.ApplicationSystemDesign.Designer.ThreeLevel.Lib.DataSetPowerLossSimTableAdapters;
-using Jp.Co.GalleRex.PowerLossSim.PowerLossCalc;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.AppSys.Dal;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.FrdCal;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.FrdCalSave;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.TlLib;
-using Jp.Co.GalleRex.PowerLossSim.ToolString;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;

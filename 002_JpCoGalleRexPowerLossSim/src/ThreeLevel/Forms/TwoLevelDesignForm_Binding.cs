@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Jp.Co.GalleRex.PowerLossSim.Models;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms.Ctrls;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties;
 using Jp.Co.GalleRex.PowerLossSim.Utility;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Jp.Co.GalleRex.PowerLossSim.Models;
-using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Models;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.IO

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Xml;
-using Jp.Co.GalleRex.PowerLossSim.Entity;
 using Jp.Co.GalleRex.PowerLossSim.Models;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 using Jp.Co.GalleRex.PowerLossSim.Utility;

@@ -249,7 +249,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views
             _transistorConditionViews.Clear();
 
             // サーメット抵抗回路以外の場合は、トランジスタが存在する。
-            if (Owner.CircuitType != CircuitTypes.CermetResistor)
+            if (Owner.CircuitType != CircuitType.CermetResistor)
             {
                 // 回路オブジェクトを作成し、必要な情報を取得する。
                 var circuit = CircuitFactory.Create(Owner.CircuitType);

@@ -5,8 +5,6 @@ using System.Resources;
 using System.Collections.ObjectModel;
 
 using System.Collections;
-using Jp.Co.GalleRex.PowerLossSim.Views;
-using Jp.Co.GalleRex.PowerLossSim.Percosim;
 using Jp.Co.GalleRex.PowerLossSim.Models;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views {
@@ -526,7 +524,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views {
 
 
             // A chopper circuit gets no transistor views, so the list stays empty.
-            if (this.Owner.CircuitType != CircuitTypes.Chopper)
+            if (this.Owner.CircuitType != CircuitType.Chopper)
             {
                 // Creates one view per transistor of a circuit built for the owner's modulation
                 // type, in the order that circuit lists them. List indexes therefore follow that
