@@ -561,7 +561,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         #region SetModuleName
 
-        public virtual void SetModuleName(int number, string name)
+        public virtual void SetModuleName(int circuitNumber, string name)
         {
         }
 
@@ -569,7 +569,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         #region SetModuleTchValue
 
-        public virtual void SetModuleTchValue(int number, string value)
+        public virtual void SetModuleTchValue(int circuitNumber, string value)
         {
         }
 

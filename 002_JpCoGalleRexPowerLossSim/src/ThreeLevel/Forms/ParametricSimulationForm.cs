@@ -154,7 +154,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             {
                 // Panels without a design form, or whose form cannot simulate, are skipped and add
                 // no columns. The column blocks follow panel order.
-                if (parametricCondition._circuitLevel == CiruitLevelType.TwoLevel)
+                if (parametricCondition._circuitLevel == ParametricConditionCtrl.CircuitLevel.Two)
                 {
                     // 2レベル変換器シミュレーション条件の場合。
                     if (parametricCondition.TwoLevelDesignForm == null ||
@@ -406,7 +406,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var isFirst = true;
             foreach (var ctrl in ParametricConditions)
             {
-                if (ctrl._circuitLevel == CiruitLevelType.TwoLevel)
+                if (ctrl._circuitLevel == ParametricConditionCtrl.CircuitLevel.Two)
                 {
                     // 2レベル変換器の回路条件シートを開いている場合
                     if (ctrl.TwoLevelDesignForm == null)

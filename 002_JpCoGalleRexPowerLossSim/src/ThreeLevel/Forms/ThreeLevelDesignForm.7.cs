@@ -18,8 +18,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         private static readonly decimal DefaultConditionMValue = decimal.One;
         private static readonly float SelectedCircuitFontScale = 1.2f;
 
-        private static int _skipCount = default(int);
-
         #endregion // フィールド
 
         #region メソッド

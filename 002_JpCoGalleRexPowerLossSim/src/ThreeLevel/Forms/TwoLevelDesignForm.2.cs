@@ -17,29 +17,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 	/// </summary>
 	public partial class TwoLevelDesignForm : BaseForm
 	{
-		#region private変数
-
-		private UserControl _ucConditionCircuit;
-		private UserControl _ucResultCircuit;
-		private UserControl _ucGraphCircuit;
-		private DataTable _graphDataAngle;
-		private DataTable _graphDataIo;
-		private DataTable _graphDataIo2;
-		private DataTable _graphDataFc;
-		private DataTable _graphDataRg;
-		/// <summary>
-		/// Both names start empty, not null.
-		/// </summary>
-		private string _prevDivisionName;
-		private string _prevSeriesName;
-		private Dictionary<Control, Point> _defaultLocations;
-		/// <summary>
-		/// Starts false on every new form.
-		/// </summary>
-		private bool _initRadioButtonLayoutFlg;
-
-		#endregion private変数
-
 		#region Constructor
 
 		/// <summary>

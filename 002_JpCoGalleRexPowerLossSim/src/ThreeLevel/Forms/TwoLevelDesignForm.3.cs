@@ -15,9 +15,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 {
     public partial class TwoLevelDesignForm : BaseForm
     {
-        public ConditionCtrl _ucConditionCondition;
-        private static readonly float SelectedCircuitFontScale;
-
         #region event handler
 
         private void TwoLevelDesignForm_Load(object sender, EventArgs e)

@@ -15,17 +15,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
     /// </summary>
     public partial class TwoLevelDesignForm : BaseForm
     {
-        #region フィールド
-
-        /// <summary>チェックが付いているアイテムに使う画像のキー</summary>
-        private static readonly string AcceptedImageKey;
-        /// <summary>推奨条件「2.直流リンク電圧」の初期値</summary>
-        private static readonly decimal DefaultConditionMValue;
-        /// <summary>Chopperの推奨条件「7.デューティ」の初期値</summary>
-        private static readonly decimal DefaultConditionDutyValue;
-
-        #endregion
-
         #region プロパティ
 
         /// <summary>

@@ -1208,7 +1208,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 		/// </summary>
 		private bool SaveDesign()
 		{
-			OutFunc<string, bool> ShowSuccessMessage = ShowSuccessMessageDelegate;
+			OutFunc<string, bool> ShowSuccessMessage = TrySelectSaveFilePath;
 
 			if (View.Save(ShowSuccessMessage))
 			{

@@ -9,15 +9,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisYMaxRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisXMaxRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisYMinRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisXMinRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisY2MaxRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisY2MinRange;
-
-        public System.Windows.Forms.DataVisualization.Charting.Chart _chtGraph;
-
         private void DrawHatch(decimal xLo, decimal xHi, bool xEnable, decimal yLo,decimal yHi, bool yEnalbe) 
         {
             // タイトルを非表示にする

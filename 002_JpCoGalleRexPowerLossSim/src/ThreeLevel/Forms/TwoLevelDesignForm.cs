@@ -68,11 +68,14 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms {
 
         #region コントロール
 
-        private System.ComponentModel.IContainer components;
         private FlowLayoutPanel _flpnlMenu;
         private Button _btnSaveDesign;
         private Button _btnLoadDesign;
         private Panel _pnlMain;
+        /// <summary>
+        /// Selecting is wired alongside SelectedIndexChanged so that a tab change can be cancelled
+        /// before the index changes.
+        /// </summary>
         private TabControl _tabMain;
         private TabPage _tabpCircuit;
         private TabPage _tabpCondition;
@@ -103,9 +106,17 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms {
         private OpenFileDialog _ofdDesignFile;
         private SaveFileDialog _sfdDesignFile;
         private Panel _pnlResultMargin;
+        /// <summary>
+        /// Its single image is keyed "Accepted"; a tab page shows it only when its ImageKey matches
+        /// that name.
+        /// </summary>
         private ImageList _ilstMainTab;
         private Panel _pnlResultRight;
         private Panel _pnlGraphMargin;
+        /// <summary>
+        /// It is 700 px wide inside a 546 px AutoScroll parent, so at the designed splitter
+        /// distance it scrolls horizontally.
+        /// </summary>
         private Panel _pnlGraphCircuit;
         private Panel _pnlGraphMargin5;
         private FlowLayoutPanel _flpnlGraphMenu;
@@ -121,6 +132,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms {
         public ConditionCtrl _ucConditionCondition;
         private Label _lblConditionCircuitName;
         private Label _lblResultCircuitName;
+        /// <summary>
+        /// WrapContents is off, so the condition control stays in one row and the panel scrolls
+        /// instead of wrapping.
+        /// </summary>
         private FlowLayoutPanel _flpnlGraphCondition;
         private ConditionCtrl _ucGraphCondition;
         private FlowLayoutPanel _flpnlResultCondition;
@@ -160,6 +175,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms {
         /// <summary>
         /// This is public, unlike the other graph controls. Renaming or hiding it affects any code
         /// outside this form that uses it.
+        /// The one series is bound to "ChartArea1" and "Legend1" by name, so renaming the area or
+        /// legend means renaming them in the series too.
         /// </summary>
         public Chart _chtGraph;
         private GroupBox _grpSinusoidalCircuit;
@@ -183,6 +200,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms {
         private Label _lblGraphAxisY2;
         private Label _lblGraphAxisY;
         private Label _lblGraphAxisX;
+        /// <summary>
+        /// Radio buttons uncheck each other only within one container, so checking a button in one
+        /// of these four group boxes leaves a checked button in another box unchanged.
+        /// </summary>
         private GroupBox _grpOthersCircuit;
         private RadioButton _rdoMotorLockModulation;
 

@@ -509,7 +509,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             this._ucConditionCondition.Size = new System.Drawing.Size(255, 291);
             this._ucConditionCondition.TabIndex = 1;
             this._ucConditionCondition.TjValuesVisible = true;
-            this._ucConditionCondition.PropertyChanged += new System.EventHandler<Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms.PropertyChangedEventArgs>(this.ConditionConditionCtrl_PropertyChanged);
+            this._ucConditionCondition.PropertyChanged += new System.EventHandler<Jp.Co.GalleRex.PowerLossSim.PropertyChangedEventArgs>(this.ConditionConditionCtrl_PropertyChanged);
             // 
             // _pnlConditionMargin
             // 
@@ -1277,131 +1277,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             this.PerformLayout();
 
         }
-        #endregion
-        #region コントロール宣言
-        /// <summary>
-        /// Its single image is keyed "Accepted"; a tab page shows it only when its ImageKey matches
-        /// that name.
-        /// </summary>
-        private System.Windows.Forms.ImageList _ilstMainTab;
-        private System.Windows.Forms.OpenFileDialog _ofdDesignFile;
-        private System.Windows.Forms.SaveFileDialog _sfdDesignFile;
-        private System.Windows.Forms.SaveFileDialog _sfdPngGraphFile;
-        private System.Windows.Forms.SaveFileDialog _sfdCsvResultFile;
-        private System.Windows.Forms.ToolTip _tipGraph;
-        /// <summary>
-        /// The one series is bound to "ChartArea1" and "Legend1" by name, so renaming the area or
-        /// legend means renaming them in the series too.
-        /// </summary>
-        private System.Windows.Forms.DataVisualization.Charting.Chart _chtGraph;
-        private System.Windows.Forms.Panel _pnlMain;
-        /// <summary>
-        /// Selecting is wired alongside SelectedIndexChanged so that a tab change can be cancelled
-        /// before the index changes.
-        /// </summary>
-        private System.Windows.Forms.TabControl _tabMain;
-        private System.Windows.Forms.TabPage _tabpCircuit;
-        private System.Windows.Forms.Panel _pnlCircuit;
-        /// <summary>
-        /// Radio buttons uncheck each other only within one container, so checking a button in one
-        /// of these four group boxes leaves a checked button in another box unchanged.
-        /// </summary>
-        private System.Windows.Forms.GroupBox _grpOthersCircuit;
-        private System.Windows.Forms.RadioButton _rdoMotorLockModulation;
-        private System.Windows.Forms.GroupBox _grpSinusoidalCircuit;
-        private System.Windows.Forms.RadioButton _rdoTwoPhase2Modulation;
-        private System.Windows.Forms.RadioButton _rdoTwoPhaseModulation;
-        private System.Windows.Forms.RadioButton _rdoSvpwmModulation;
-        private System.Windows.Forms.RadioButton _rdoThreePhaseModulation;
-        private System.Windows.Forms.GroupBox _grpChopperCircuit;
-        private System.Windows.Forms.RadioButton _rdoDownModulation;
-        private System.Windows.Forms.RadioButton _rdoBoostModulation;
-        private System.Windows.Forms.GroupBox _grpSixStepsCircuit;
-        private System.Windows.Forms.RadioButton _rdoFirstHalfChoppingModulation;
-        private System.Windows.Forms.RadioButton _rdoHighSideChoppingModulation;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Panel _pnlSelectionCircuit;
-        private System.Windows.Forms.Panel _pnlCircuitMargin;
-        private System.Windows.Forms.TextBox _txtCircuitManual;
-        private System.Windows.Forms.Panel _pnlCircuitMargin2;
-        private System.Windows.Forms.Panel _pnlCircuitButtom;
-        private System.Windows.Forms.Button _btnAcceptCircuit;
-        private System.Windows.Forms.TabPage _tabpCondition;
-        private System.Windows.Forms.FlowLayoutPanel _flpnlConditionSetting;
-        private ConditionCtrl _ucConditionCondition;
-        private System.Windows.Forms.Panel _pnlConditionMargin;
-        private System.Windows.Forms.Panel _pnlConditionCircuit;
-        private System.Windows.Forms.Label _lblConditionCircuitName;
-        private System.Windows.Forms.Panel _pnlConditionMargin2;
-        private System.Windows.Forms.TextBox _txtConditionManual;
-        private System.Windows.Forms.Panel _pnlConditionMargin3;
-        private System.Windows.Forms.Panel _pnlConditionBottom;
-        private System.Windows.Forms.Button _btnSimulate;
-        private System.Windows.Forms.TabPage _tabpResult;
-        private System.Windows.Forms.Panel _pnlResultLeft;
-        private System.Windows.Forms.FlowLayoutPanel _flpnlResultCondition;
-        private ConditionCtrl _ucResultCondition;
-        private System.Windows.Forms.Panel _pnlResultMargin;
-        private System.Windows.Forms.Panel _pnlResultCircuitScroll;
-        private System.Windows.Forms.Panel _pnlResultCircuit;
-        private System.Windows.Forms.Label _lblResultCircuitName;
-        private System.Windows.Forms.Panel _pnlResultMargin2;
-        private System.Windows.Forms.Panel _pnlResultRight;
-        private System.Windows.Forms.TabControl _tabResultTransistor;
-        private System.Windows.Forms.Panel _pnlResultMargin3;
-        private System.Windows.Forms.TabControl _tabResultDiode;
-        private System.Windows.Forms.Panel _pnlSaveResultCSV;
-        private System.Windows.Forms.Button _btnSaveResultAsCsv;
-        private System.Windows.Forms.Label _lblResultAlert;
-        private System.Windows.Forms.TabPage _tabpGraph;
-        private System.Windows.Forms.SplitContainer _scGraph;
-        /// <summary>
-        /// WrapContents is off, so the condition control stays in one row and the panel scrolls
-        /// instead of wrapping.
-        /// </summary>
-        private System.Windows.Forms.FlowLayoutPanel _flpnlGraphCondition;
-        private ConditionCtrl _ucGraphCondition;
-        private System.Windows.Forms.Panel _pnlGraphMargin;
-        private System.Windows.Forms.Panel _pnlGraphCircuitScroll;
-        /// <summary>
-        /// It is 700 px wide inside a 546 px AutoScroll parent, so at the designed splitter
-        /// distance it scrolls horizontally.
-        /// </summary>
-        private System.Windows.Forms.Panel _pnlGraphCircuit;
-        private System.Windows.Forms.Label _lblGraphCircuitName;
-        private System.Windows.Forms.Panel _pnlGraphType;
-        private System.Windows.Forms.Label _lblGraphType;
-        private System.Windows.Forms.ComboBox _cboGraphY2AxisItem;
-        private System.Windows.Forms.ComboBox _cboGraphYAxisItem;
-        private System.Windows.Forms.ComboBox _cboGraphXAxisItem;
-        private System.Windows.Forms.Label _lblGraphAxisY2;
-        private System.Windows.Forms.Label _lblGraphAxisY;
-        private System.Windows.Forms.Label _lblGraphAxisX;
-        private System.Windows.Forms.Panel _pnlGraphMargin4;
-        private System.Windows.Forms.Panel _pnlGraphRange;
-        private System.Windows.Forms.Button _btnResetGraphRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisY2MaxRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisY2MinRange;
-        private System.Windows.Forms.Label _lblGraphAxisY2MaxRange;
-        private System.Windows.Forms.Label _lblGraphAxisY2MinRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisYMaxRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisXMaxRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisYMinRange;
-        private Jp.Co.GalleRex.PowerLossSim.Forms.NumericTextBox _txtGraphAxisXMinRange;
-        private System.Windows.Forms.Label _lblGraphAxisYMaxRange;
-        private System.Windows.Forms.Label _lblGraphAxisXMaxRange;
-        private System.Windows.Forms.Label _lblGraphAxisYMinRange;
-        private System.Windows.Forms.Label _lblGraphAxisXMinRange;
-        private System.Windows.Forms.FlowLayoutPanel _flpnlGraphMenu;
-        private System.Windows.Forms.Button _btnSelectGraphDevice;
-        private System.Windows.Forms.Button _btnCopyGraphAsImage;
-        private System.Windows.Forms.Button _btnSaveGraphAsPng;
-        private System.Windows.Forms.Button _btnSaveResultAndGraphAsCsv;
-        private System.Windows.Forms.Panel _pnlGraphMargin5;
-        private System.Windows.Forms.FlowLayoutPanel _flpnlMenu;
-        private System.Windows.Forms.Button _btnLoadDesign;
-        private System.Windows.Forms.Button _btnSaveDesign;
-        private System.Windows.Forms.Button _btnSaveDesignAs;
         #endregion
     }
 }
