@@ -40,7 +40,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
             this.IoDetails2 = new List<CircuitElementSimulationResultDetail>();
             this.FcDetails = new List<CircuitElementSimulationResultDetail>();
             // Holds one list of details per GraphAxisItem. A key is absent until a caller adds it.
-            this.RgDetails = new Dictionary<GraphAxisItem, IList<CircuitElementSimulationResultDetail>>();
+            this.RgDetails = new Dictionary<GraphAxisItem, List<CircuitElementSimulationResultDetail>>();
             this.Number = number;
             this.Name = name;
             this.Owner = owner;
@@ -101,27 +101,27 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
         /// <summary>
         /// 回路素子の位相角に対する各値 を取得する
         /// </summary>
-        public IList<CircuitElementSimulationResultDetail> AngleDetails { get; private set; }
+        public List<CircuitElementSimulationResultDetail> AngleDetails { get; private set; }
 
         /// <summary>
         /// 回路素子の Io に対する各値 を取得する
         /// </summary>
-        public IList<CircuitElementSimulationResultDetail> IoDetails { get; private set; }
+        public List<CircuitElementSimulationResultDetail> IoDetails { get; private set; }
 
         /// <summary>
         /// 回路素子の Io(2) に対する各値 を取得する
         /// </summary>
-        public IList<CircuitElementSimulationResultDetail> IoDetails2 { get; private set; }
+        public List<CircuitElementSimulationResultDetail> IoDetails2 { get; private set; }
 
         /// <summary>
         /// 回路素子の Fc に対する各値 を取得する
         /// </summary>
-        public IList<CircuitElementSimulationResultDetail> FcDetails { get; private set; }
+        public List<CircuitElementSimulationResultDetail> FcDetails { get; private set; }
 
         /// <summary>
         /// 回路素子の Rg に対する各値 を取得する
         /// </summary>
-        public Dictionary<GraphAxisItem, IList<CircuitElementSimulationResultDetail>> RgDetails { get; private set; }
+        public Dictionary<GraphAxisItem, List<CircuitElementSimulationResultDetail>> RgDetails { get; private set; }
 
         #endregion
 

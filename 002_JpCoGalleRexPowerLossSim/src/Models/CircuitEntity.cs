@@ -51,12 +51,12 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
             this._type = type;
 
             this._modulationType = modulationType;
-            // Only the NPC and ANPC circuit types keep the modulation type passed in; the others
-            // start with NotSet. The public ModulationType setter can still change it afterwards,
-            // as CircuitFactory does.
+            // Only the NPC, ANPC and chopper circuit types keep the modulation type passed in (the
+            // chopper's element counts below depend on it); the others start with NotSet. The
+            // public ModulationType setter can still change it afterwards, as CircuitFactory does.
             if (!(type == CircuitType.ThreePhaseNpcType1 ||
                 type == CircuitType.ThreePhaseNpcType2 ||
-                type == CircuitType.ThreePhaseAnpc)) {
+                type == CircuitType.ThreePhaseAnpc || type == CircuitType.Chopper)) {
                 this._modulationType = ModulationType.NotSet;
             }
 

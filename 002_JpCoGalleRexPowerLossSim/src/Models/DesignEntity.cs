@@ -242,7 +242,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
             if (this.Circuit.Type == CircuitType.ThreePhaseNpcType1)
             {
                 // hsMode defaults to 0 for all six slots. It stays 0 when TempCondition is false.
-                calcCondition.hsMode[0] = calcCondition.hsMode[1] = calcCondition.hsMode[2] = calcCondition.hsMode[3] = calcCondition.hsMode[4] = calcCondition.hsMode[5] = 0.0;
+                calcCondition.hsMode[0] = calcCondition.hsMode[1] = calcCondition.hsMode[2] = calcCondition.hsMode[3] = calcCondition.hsMode[4] = calcCondition.hsMode[5] = 0;
                 if (this.Condition.TempCondition)
                 {   
                     if (this.Condition.TransistorConditions[0].Heatsink)
@@ -295,7 +295,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
             {
                 // Same 0/1/2 coding as the type 1 branch. Condition 0 covers slots 0, 3, 4 and 5,
                 // and condition 1 covers slots 1 and 2.
-                calcCondition.hsMode[0] = calcCondition.hsMode[1] = calcCondition.hsMode[2] = calcCondition.hsMode[3] = calcCondition.hsMode[4] = calcCondition.hsMode[5] = 0.0;
+                calcCondition.hsMode[0] = calcCondition.hsMode[1] = calcCondition.hsMode[2] = calcCondition.hsMode[3] = calcCondition.hsMode[4] = calcCondition.hsMode[5] = 0;
                 if (this.Condition.TempCondition)
                 {
                    

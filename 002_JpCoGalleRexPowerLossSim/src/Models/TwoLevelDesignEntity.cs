@@ -703,11 +703,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
                 calcResults[i].dtTjmax = CalculationCommonMethods.CompareMax(calcResults[i].dtTjIGBT, calcResults[i].dtTjFRD);
             }
 
-            var moduleCount = this.Circuit.Modules.Length;
+            var moduleCount = this.Circuit.Modules.Count;
             var moduleArray = new ModuleEntity[moduleCount];
             // Array.Copy copies only the references, so moduleArray holds the same ModuleEntity
             // objects as Circuit.Modules.
-            Array.Copy(Circuit.Modules, moduleArray, moduleCount);
+            Array.Copy(Circuit.Modules.ToArray(), moduleArray, moduleCount);
 
             //モータロックかどうかで処理を分ける
             if (Circuit.ModulationType == ModulationType.MotorLock)
