@@ -5,8 +5,9 @@ namespace Jp.Co.GalleRex.PowerLossSim
     /// </summary>
     public enum DesignPhase
     {
-        CircuitSelection = 0,
-        CircuitSetting,
+        CircuitSelection = -1,
+        // A new design starts here (the default value): the views accept a circuit from this phase on.
+        CircuitSetting = 0,
         ModuleSetting,
         CircuitConfirmed,
         ConditionSetting,
