@@ -523,8 +523,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views {
 
 
 
-            // A chopper circuit gets no transistor views, so the list stays empty.
-            if (this.Owner.CircuitType != CircuitType.Chopper)
+            // Without a circuit there are no transistor views, so the list stays empty.
+            if (this.Owner.CircuitType != CircuitType.NotSet)
             {
                 // Creates one view per transistor of a circuit built for the owner's modulation
                 // type, in the order that circuit lists them. List indexes therefore follow that

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Jp.Co.GalleRex.PowerLossSim;
+using Jp.Co.GalleRex.PowerLossSim.IO;
+using Jp.Co.GalleRex.PowerLossSim.Models;
+using Jp.Co.GalleRex.PowerLossSim.ThreeLevel;
+using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms;
+using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
+using Xunit;
+
+namespace PowerLossSim.Tests
+{
+    /// <summary>
+    /// The forms and controls of ThreeLevel/Forms, created with the packed module data loaded.
+    /// </summary>
+    [Collection("AppEnvironments")]
+    public class FormsTests
+    {
+        public FormsTests()
+        {
+            // Reading the packed file makes it the program's module data.
+            Assert.True(new ModuleDataFileReader().ReadWithDecrypt(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.dll"), new ModuleDataEntity()));
+        }
+
+        [Fact]
+        public void EachFormAndCircuitControlCanBeCreated()
+        {
+            Func<Control>[] makers =
+            {
+                () => new MainForm(new MainView()),
+                () => new TwoLevelDesignForm(new TwoLevelDesignView(1)),
+                () => new ThreeLevelDesignForm(new ThreeLevelDesignView(1)),
+                () => new ParametricSimulationForm(new ParametricSimulationView(1)),
+                () => new AboutDialog(),
+                () => new SelectModuleDialog(),
+                () => new SelectGraphDeviceDialog(),
+                () => new SelectTopologyDialog(CircuitType.Chopper, ModulationType.Boost),
+                () => new SinusoidalCircuitCtrl(),
+                () => new SixStepsCircuitCtrl(),
+                () => new ChopperCircuitCtrl(),
+                () => new MotorLockCircuitCtrl(),
+                () => new ThreePhaseNpcType1CircuitCtrl(),
+                () => new ThreePhaseNpcType2CircuitCtrl(),
+                () => new ThreePhaseAnpcCircuitCtrl(),
+            };
+            foreach (var make in makers)
+            {
+                using (var control = make())
+                {
+                    control.CreateControl();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(ModulationType.ThreePhase, typeof(SinusoidalCircuitCtrl))]
+        [InlineData(ModulationType.Svpwm, typeof(SinusoidalCircuitCtrl))]
+        [InlineData(ModulationType.TwoPhase, typeof(SinusoidalCircuitCtrl))]
+        [InlineData(ModulationType.TwoPhase2, typeof(SinusoidalCircuitCtrl))]
+        [InlineData(ModulationType.HighSideChopping, typeof(SixStepsCircuitCtrl))]
+        [InlineData(ModulationType.FirstHalfChopping, typeof(SixStepsCircuitCtrl))]
+        [InlineData(ModulationType.Boost, typeof(ChopperCircuitCtrl))]
+        [InlineData(ModulationType.Down, typeof(ChopperCircuitCtrl))]
+        [InlineData(ModulationType.MotorLock, typeof(MotorLockCircuitCtrl))]
+        public void ChoosingATwoLevelModulationPutsItsCircuitControlOnTheConditionTab(ModulationType modulation, Type controlType)
+        {
+            using (var form = new TwoLevelDesignForm(new TwoLevelDesignView(1)))
+            {
+                form.ModulationType = modulation;
+
+                Assert.Equal(modulation, form.View.ModulationType);
+                Assert.IsType(controlType, form._ucConditionCircuit);
+                Assert.Equal(modulation, form._ucConditionCircuit.ModulationType);
+                Assert.Same(AppEnvironments.ModuleData, form._ucConditionCircuit.ModuleData);
+            }
+        }
+        [Theory]
+        [InlineData(ModulationType.Boost, "XM2G300N120", "XM2G300N120")]
+        [InlineData(ModulationType.Down, "XM1G600N120", "")]
+        public void ChopperModuleOneServesBothPositionsUnlessItIsAOneInOne(ModulationType modulation, string module1, string module2)
+        {
+            using (var form = new TwoLevelDesignForm(new TwoLevelDesignView(1)))
+            {
+                form.ModulationType = modulation;
+                form._ucConditionCircuit.SetModuleName(1, module1);
+
+                Assert.Equal(module1, form.View.CircuitView.Module1Name);
+                Assert.Equal(module2, form.View.CircuitView.Module2Name);
+                Assert.Equal("150", form._ucConditionCircuit.GetModuleTchValue(1));
+            }
+        }
+
+        [Fact]
+        public void ModuleDialogFindsAModulesDivisionAndSeriesAndKeepsRepeatedNamesApart()
+        {
+            using (var dialog = new SelectModuleDialog())
+            {
+                dialog.Criteria = new SelectModuleCriteria { IncludeOneInOneSegment = true, IncludeTwoInOneSegment = true };
+                dialog.Modules = AppEnvironments.ModuleData.Modules;
+                dialog.ModuleName = "XM2G300N120";
+
+                Assert.Equal("XM2G300N120", dialog.ModuleName);
+                Assert.Equal("Industrial", dialog.DivisionName);
+                Assert.Equal("X7 1200V", dialog.SeriesName);
+                Assert.Equal(new[] { "XM2G300N120" }, dialog.DeplicatedModules.Select(m => m.Name));
+            }
+        }
+
+        [Fact]
+        public void GraphDeviceDialogReturnsTheSelectedDevicesInOrder()
+        {
+            using (var dialog = new SelectGraphDeviceDialog())
+            {
+                dialog.AddDevice("Tr1", true);
+                dialog.AddDevice("Di1", false);
+                dialog.AddDevice("Tr2", true);
+
+                Assert.Equal(new[] { "Tr1", "Tr2" }, dialog.SelectedDeviceNames);
+            }
+        }
+    }
+}
