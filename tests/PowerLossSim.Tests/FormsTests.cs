@@ -93,7 +93,7 @@ namespace PowerLossSim.Tests
         }
 
         [Fact]
-        public void ModuleDialogFindsAModulesDivisionAndSeriesAndKeepsRepeatedNamesApart()
+        public void ModuleDialogFindsAModulesDivisionAndSeriesAndAcceptsIt()
         {
             using (var dialog = new SelectModuleDialog())
             {
@@ -105,6 +105,11 @@ namespace PowerLossSim.Tests
                 Assert.Equal("Industrial", dialog.DivisionName);
                 Assert.Equal("X7 1200V", dialog.SeriesName);
                 Assert.Equal(new[] { "XM2G300N120" }, dialog.DeplicatedModules.Select(m => m.Name));
+
+                // OK stores the hide-not-recommended choice in the settings and closes with OK.
+                dialog.Show();
+                ((Button)dialog.AcceptButton).PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
         }
 

@@ -165,7 +165,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel
         {
             var subKey = Registry.CurrentUser.CreateSubKey(AppEnvironments.RegistrySubKeyName);
             // Stored as a string so that Load can read it back with bool.TryParse.
-            subKey.SetValue(AppEnvironments.IsEliminateNonRecommendKeyName, AppEnvironments.IsEliminateNonRecommend, RegistryValueKind.String);
+            subKey.SetValue(AppEnvironments.IsEliminateNonRecommendKeyName, AppEnvironments.IsEliminateNonRecommend.ToString(), RegistryValueKind.String);
         }
 
         /// <summary>
