@@ -264,6 +264,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                     _tabResultTransistor.TabPages.RemoveAt(2);
                     _tabResultDiode.TabPages.RemoveAt(3);
                 }
+                // Mono leaves the page that takes the removed selected page's place hidden.
+                _tabResultDiode.SelectedTab.Show();
             }
             ShowConditionRangeOverMessage();
             ShowResultRangeOverMessage();
