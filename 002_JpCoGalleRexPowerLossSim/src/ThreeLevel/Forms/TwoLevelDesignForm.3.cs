@@ -499,7 +499,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 _chtGraph.SaveImage(stream, System.Drawing.Imaging.ImageFormat.Bmp);
                 using (var image = new Bitmap(stream))
                 {
-                    Clipboard.SetImage(image);
+                    // Mono's clipboard keeps the image it is given until another program asks
+                    // for it, so it gets a copy that outlives this block.
+                    Clipboard.SetImage(new Bitmap(image));
                 }
             }
         }
