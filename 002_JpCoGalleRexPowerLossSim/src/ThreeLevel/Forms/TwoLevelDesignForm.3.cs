@@ -180,14 +180,14 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 return;
             }
             // Stripping every '0' reduces each spelling of 0 or 1 to a fixed pattern: "0" and
-            // "000" become "", "0.0" becomes ".", and "1.00" becomes "1.". Any other value keeps
-            // at least one non-zero digit.
+            // "000" become "", "0.0" becomes ".", "1" stays "1" and "1.00" becomes "1.". Any other
+            // value keeps at least one non-zero digit.
             var DutyValue = _ucConditionCondition.DutyValue.Replace("0", "");
             // The duty check only applies while the duty box is visible. For modulations that hide
             // it, the text is ignored.
             if(_ucConditionCondition._txtDutyValue.Visible)
             {
-                if (DutyValue == string.Empty || DutyValue == "1." || DutyValue == ".")
+                if (DutyValue == string.Empty || DutyValue == "1" || DutyValue == "1." || DutyValue == ".")
                 {
                     //Duty 0or1
                     var strMsg = Resources.ResourceManager.GetString("MessageText_W0019");
