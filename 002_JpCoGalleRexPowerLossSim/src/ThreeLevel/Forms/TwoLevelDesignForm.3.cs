@@ -499,9 +499,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 _chtGraph.SaveImage(stream, System.Drawing.Imaging.ImageFormat.Bmp);
                 using (var image = new Bitmap(stream))
                 {
-                    // Mono's clipboard keeps the image it is given until another program asks
-                    // for it, so it gets a copy that outlives this block.
-                    Clipboard.SetImage(new Bitmap(image));
+                    Clipboard.SetImage(image);
                 }
             }
         }
