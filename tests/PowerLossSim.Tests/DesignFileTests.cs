@@ -110,6 +110,10 @@ namespace PowerLossSim.Tests
             Assert.True(back.TryLoad(PathOf("three.rsk")).Succeeded);
 
             Assert.Equal(Saved(design), Saved(back));
+            // The entered case temperature is what the simulation takes, and both simulate alike.
+            Assert.True(design.TrySimulate().Succeeded && back.TrySimulate().Succeeded);
+            Assert.Equal(70m, back.SimulationResult.TransistorResults[0].TsValue);
+            Assert.Equal(design.SimulationResult.TransistorResults[0].TjAveValue, back.SimulationResult.TransistorResults[0].TjAveValue);
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views
             _ifTransistorConditionViews = new ReadOnlyCollection<ThreeLevelDesignTransistorConditionView>(_transistorConditionViews);
 
             Owner = owner;
-            // Tj, Ts and TcValueForCsv are not set here, so they read null until assigned.
+            // Tj and TcValueForCsv are not set here, so they read null until assigned.
             VccValue = string.Empty;
             IoValue = string.Empty;
             PfValue = string.Empty;
@@ -178,6 +178,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views
                 if (value == _tcValue) return;
 
                 _tcValue = value;
+                // The simulation reads the entered case temperature as TsValue.
+                TsValue = value;
 
                 OnPropertyChanged("TcValue");
             }
