@@ -24,7 +24,7 @@ namespace Jp.Co.GalleRex.PowerLossSim
 
             // Process.Start passes the string to the Windows shell, so the URL opens in whatever
             // program is registered for its scheme.
-            Process.Start(url);
+            Logics.StartShell(url);
         }
 
         /// <summary>
@@ -40,7 +40,24 @@ namespace Jp.Co.GalleRex.PowerLossSim
 
             // The PDF opens in the program associated with its extension. No viewer is chosen
             // here.
-            Process.Start(pdfFilePath);
+            Logics.StartShell(pdfFilePath);
+        }
+
+        /// <summary>
+        /// URL またはファイルを、関連付けられたプログラムで開きます。
+        /// </summary>
+        /// <param name="target">URL またはファイルのパス</param>
+        private static void StartShell(string target)
+        {
+            // Mono's shell execute outside Windows never hands a URL or a document on to the
+            // desktop's opener (it fails with "Cannot find the specified file" or "Access
+            // denied"), so there the opener, xdg-open, is started with the target itself.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + target + "\"");
+                return;
+            }
+            Process.Start(target);
         }
 
         /// <summary>
