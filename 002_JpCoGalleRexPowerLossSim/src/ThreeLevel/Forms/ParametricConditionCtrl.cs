@@ -120,7 +120,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             }
 
             this.Index = index;
-            _tmpFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\tmp.xml";
+            // Path.Combine, not a "\" joint: outside Windows the reader's XmlDocument.Load takes
+            // "\" as "/", so it would look for another file than the writer made. The folder is
+            // created when missing, as it may be in a fresh home outside Windows.
+            _tmpFileName = Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName, "tmp.xml");
             _twoLevelWriter = new TwoLevelDesignFileWriter();
             _twoLevelReader = new TwoLevelDesignFileReader();
             _threeLevelWriter = new ThreeLevelDesignFileWriter();
