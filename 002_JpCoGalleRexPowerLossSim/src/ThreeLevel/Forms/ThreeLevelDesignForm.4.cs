@@ -473,10 +473,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
                     ValueStr = PowerLossSimUtility.FormatResultValue(this.CalcPValueTotal(circuit, 4));
                     resultCircuit2.Module4PValue = ValueStr;
-                    if (View.CircuitView.Module5Name != "")
-                    {
-                        graphCircuit2.Module4PValue = ValueStr;
-                    }
+                    graphCircuit2.Module4PValue = ValueStr;
                     break;
                 case CircuitType.ThreePhaseAnpc:
                     ThreePhaseAnpcCircuitCtrl resultCircuit3 = (ThreePhaseAnpcCircuitCtrl)this._ucResultCircuit;
