@@ -22,8 +22,9 @@ namespace PowerLossSim.Tests
         }
 
         [Fact]
-        public void SimulateShowsEachNpcType2ModulesLossOnTheResultAndGraphCircuits()
+        public void AnNpcType2DesignSimulatesShowingEachModulesLossAndAWindowOpenedOnItSimulatesAlike()
         {
+            var file = Path.Combine(Path.GetTempPath(), "npc2-" + System.Guid.NewGuid().ToString("N") + ".xml");
             using (var form = new ThreeLevelDesignForm(new ThreeLevelDesignView(1)))
             {
                 form.View.CircuitType = CircuitType.ThreePhaseNpcType2;
@@ -33,14 +34,23 @@ namespace PowerLossSim.Tests
 
                 form.SimulateButton_Click(null, null);
 
-                Assert.NotNull(form.View.SimulationResult);
                 foreach (var name in new[] { "_ucResultCircuit", "_ucGraphCircuit" })
                 {
                     var circuit = (ThreePhaseNpcType2CircuitCtrl)typeof(ThreeLevelDesignForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     Assert.Equal(circuit.Module1PValue, circuit.Module4PValue);
                     Assert.NotEqual("", circuit.Module4PValue);
                 }
+                form.View.SaveAs(file);
+
+                var opened = new ThreeLevelDesignView(2);
+                Assert.True(opened.TryLoad(file).Succeeded);
+                using (var openedForm = new ThreeLevelDesignForm(opened))
+                {
+                    openedForm.SimulateButton_Click(null, null);
+                    Assert.Equal(form.View.SimulationResult.TransistorResults[0].TjAveValue, opened.SimulationResult.TransistorResults[0].TjAveValue);
+                }
             }
+            File.Delete(file);
         }
     }
 }

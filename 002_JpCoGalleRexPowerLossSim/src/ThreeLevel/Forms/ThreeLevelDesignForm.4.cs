@@ -73,14 +73,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         private void BindTransistorConditionViews(PropertyPath path)
         {
-            // For ThreePhaseNpcType2 the transistor counts on the three tabs are left as they are.
-            // The TabStop reset below runs for every circuit type.
-            if (CircuitType != CircuitType.ThreePhaseNpcType2)
-            {
-                _ucConditionCondition.TransistorCount = View.ConditionView.TransistorConditionViews.Count;
-                _ucResultCondition.TransistorCount = View.ConditionView.TransistorConditionViews.Count;
-                _ucGraphCondition.TransistorCount = View.ConditionView.TransistorConditionViews.Count;
-            }
+            // Every circuit type, NPC type 2 too: a form opened on an NPC type 2 design has no
+            // transistor controls before this.
+            _ucConditionCondition.TransistorCount = View.ConditionView.TransistorConditionViews.Count;
+            _ucResultCondition.TransistorCount = View.ConditionView.TransistorConditionViews.Count;
+            _ucGraphCondition.TransistorCount = View.ConditionView.TransistorConditionViews.Count;
 
             // The graph tab's transistor controls are taken out of the tab order each time the
             // list is bound.
