@@ -102,7 +102,7 @@ namespace PowerLossSim.Tests
                 dialog.ModuleName = "XM2G300N120";
 
                 Assert.Equal("XM2G300N120", dialog.ModuleName);
-                Assert.Equal("Industrial", dialog.DivisionName);
+                Assert.Equal("IGBT_MOD", dialog.DivisionName);
                 Assert.Equal("X7 1200V", dialog.SeriesName);
                 Assert.Equal(new[] { "XM2G300N120" }, dialog.DeplicatedModules.Select(m => m.Name));
 

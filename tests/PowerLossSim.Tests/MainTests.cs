@@ -125,7 +125,7 @@ namespace PowerLossSim.Tests
                     dialog.Modules = AppEnvironments.ModuleData.Modules;
 
                     // By series: division, then series (XM6G50N120 is the one not recommended).
-                    dialog.SetDivisionAndSeries("Industrial", "X7 1200V");
+                    dialog.SetDivisionAndSeries("IGBT_MOD", "X7 1200V");
                     Assert.Equal(expected, Listed(dialog, "_cboModuleBySeries"));
 
                     // By range: 1200 V or more and at most 100 A leaves the same modules.
@@ -134,7 +134,7 @@ namespace PowerLossSim.Tests
                     dialog.CurrentMax = "100";
                     Assert.Equal(expected, Listed(dialog, "_cboModuleByVoltage"));
                     dialog.CurrentMax = "200";
-                    Assert.Equal(new[] { "XS6M200N120" }.Concat(expected), Listed(dialog, "_cboModuleByVoltage"));
+                    Assert.Equal(expected.Concat(new[] { "XS6M200N120" }), Listed(dialog, "_cboModuleByVoltage"));
                 }
             }
             finally
