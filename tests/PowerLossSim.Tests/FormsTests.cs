@@ -21,7 +21,7 @@ namespace PowerLossSim.Tests
         public FormsTests()
         {
             // Reading the packed file makes it the program's module data.
-            Assert.True(new ModuleDataFileReader().ReadWithDecrypt(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.dll"), new ModuleDataEntity()));
+            TestModuleData.Load();
         }
 
         [Fact]

@@ -115,7 +115,7 @@ namespace PowerLossSim.Tests
         [InlineData(true, new[] { "XM6G100N120" })]
         public void ModuleDialogListsBySeriesAndByRangeWithOrWithoutNotRecommendedModules(bool hide, string[] expected)
         {
-            Assert.True(new ModuleDataFileReader().ReadWithDecrypt(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.dll"), new ModuleDataEntity()));
+            TestModuleData.Load();
             AppEnvironments.IsEliminateNonRecommend = hide;
             try
             {

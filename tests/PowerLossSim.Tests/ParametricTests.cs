@@ -22,9 +22,7 @@ namespace PowerLossSim.Tests
         public ParametricTests()
         {
             Directory.CreateDirectory(_dir);
-            var data = new ModuleDataEntity();
-            Assert.True(new ModuleDataFileReader().Read(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.xml"), data));
-            AppEnvironments.ModuleData = data;
+            TestModuleData.Load();
         }
 
         public void Dispose() { Directory.Delete(_dir, true); }

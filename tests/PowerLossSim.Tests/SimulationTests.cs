@@ -14,10 +14,8 @@ namespace PowerLossSim.Tests
     {
         private static readonly Lazy<ModuleDataEntity> Data = new Lazy<ModuleDataEntity>(() =>
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "002_JpCoGalleRexPowerLossSim", "data", "modules.xml"))) dir = dir.Parent;
             var data = new ModuleDataEntity();
-            Assert.True(new ModuleDataFileReader().Read(Path.Combine(dir.FullName, "002_JpCoGalleRexPowerLossSim", "data", "modules.xml"), data));
+            Assert.True(new ModuleDataFileReader().Read(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.xml"), data));
             return data;
         });
 

@@ -18,7 +18,7 @@ namespace PowerLossSim.Tests
     {
         public ThreeLevelDesignFormTests()
         {
-            Assert.True(new ModuleDataFileReader().ReadWithDecrypt(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "modules.dll"), new ModuleDataEntity()));
+            TestModuleData.Load();
         }
 
         [Fact]

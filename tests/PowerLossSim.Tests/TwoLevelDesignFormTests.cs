@@ -20,7 +20,7 @@ namespace PowerLossSim.Tests
     {
         public TwoLevelDesignFormTests()
         {
-            Assert.True(new ModuleDataFileReader().ReadWithDecrypt(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.dll"), new ModuleDataEntity()));
+            TestModuleData.Load();
         }
 
         [Fact]
