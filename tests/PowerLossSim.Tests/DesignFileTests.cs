@@ -11,7 +11,7 @@ using Xunit;
 namespace PowerLossSim.Tests
 {
     // Designs built through the design views, saved and read back, and a simulated design's CSVs,
-    // on the plain module data copied beside the tests.
+    // on the packed module data copied beside the tests.
     [Collection("AppEnvironments")]
     public class DesignFileTests : IDisposable
     {
