@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Jp.Co.GalleRex.PowerLossSim;
-using Jp.Co.GalleRex.PowerLossSim.IO;
 using Jp.Co.GalleRex.PowerLossSim.Models;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;

@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Jp.Co.GalleRex.PowerLossSim;
-using Jp.Co.GalleRex.PowerLossSim.IO;
 using Jp.Co.GalleRex.PowerLossSim.Models;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms;

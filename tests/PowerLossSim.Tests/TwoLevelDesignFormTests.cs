@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Jp.Co.GalleRex.PowerLossSim;
-using Jp.Co.GalleRex.PowerLossSim.IO;
 using Jp.Co.GalleRex.PowerLossSim.Models;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms;
