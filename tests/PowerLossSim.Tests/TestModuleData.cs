@@ -10,11 +10,10 @@ namespace PowerLossSim.Tests
     /// <summary>The module data the build packs beside the tests, loaded the way the program loads it.</summary>
     internal static class TestModuleData
     {
-        /// <summary>Reads the packed file, which makes it <see cref="AppEnvironments.ModuleData"/>, and returns it.</summary>
-        public static ModuleDataEntity Load()
+        /// <summary>Reads the packed file, which makes it <see cref="AppEnvironments.ModuleData"/>.</summary>
+        public static void Load()
         {
             Assert.True(new ModuleDataFileReader().ReadWithDecrypt(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.dll"), new ModuleDataEntity()));
-            return AppEnvironments.ModuleData;
         }
     }
 }
