@@ -576,10 +576,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var index = ParametricConditions.Count;
 
             // Only the very first panel is two-level; every later one starts as three-level.
-            var level = index == 0 ? CiruitLevelType.TwoLevel : CiruitLevelType.ThreeLevel;
+            var level = index == 0 ? ParametricConditionCtrl.CircuitLevel.Two : ParametricConditionCtrl.CircuitLevel.Three;
             // _parametricIndex only grows. It numbers titles and names, while index is the
             // position in the list.
-            var ctrl = new ParametricConditionCtrl(level == CiruitLevelType.TwoLevel, _parametricIndex);
+            var ctrl = new ParametricConditionCtrl(level == ParametricConditionCtrl.CircuitLevel.Two, _parametricIndex);
             var position = _pnlSimulations.AutoScrollPosition;
 
             ctrl.Title = "Simulation" + (_parametricIndex + 1).ToString();
