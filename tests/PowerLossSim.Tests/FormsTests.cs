@@ -112,6 +112,25 @@ namespace PowerLossSim.Tests
         }
 
         [Fact]
+        public void ModuleDialogKeepsAModuleChosenByVoltageAndCurrentWhenABoundChanges()
+        {
+            using (var dialog = new SelectModuleDialog())
+            {
+                dialog.Criteria = new SelectModuleCriteria { IncludeOneInOneSegment = true };
+                dialog.Modules = AppEnvironments.ModuleData.Modules;
+                dialog.Show();
+                dialog.SelectionMode = ModuleSelectionMode.ByVoltage;
+                dialog.ModuleName = "XM1G600N120";
+
+                dialog.CurrentMin = "300";
+                ((Button)dialog.AcceptButton).PerformClick();
+
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal("XM1G600N120", dialog.ModuleName);
+            }
+        }
+
+        [Fact]
         public void GraphDeviceDialogReturnsTheSelectedDevicesInOrder()
         {
             using (var dialog = new SelectGraphDeviceDialog())

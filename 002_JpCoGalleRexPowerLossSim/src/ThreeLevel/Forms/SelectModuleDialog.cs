@@ -1380,8 +1380,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // フィルタの結果、選択していた項目が消えたら移動
             if ( !_moduleByCurrentVoltageView.OfType<DataRowView>().Where(item => ((SelectModuleDialogDataSet.ModulesRow)item.Row).ModuleId == ModuleIdByCurrentVoltage).Any() )
             {
-                ModuleIdByCurrentVoltage = ((SelectModuleDialogDataSet.ModulesRow)_moduleBySeriesView[0].Row).ModuleId;
+                ModuleIdByCurrentVoltage = ((SelectModuleDialogDataSet.ModulesRow)_moduleByCurrentVoltageView[0].Row).ModuleId;
             }
+
+            _cboModuleByVoltage.SelectedValue = ModuleIdByCurrentVoltage;
         }
 
         #endregion
