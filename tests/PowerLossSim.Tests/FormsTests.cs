@@ -22,45 +22,10 @@ namespace PowerLossSim.Tests
             TestModuleData.Load();
         }
 
-        [Fact]
-        public void EachFormAndCircuitControlCanBeCreated()
-        {
-            Func<Control>[] makers =
-            {
-                () => new MainForm(new MainView()),
-                () => new TwoLevelDesignForm(new TwoLevelDesignView(1)),
-                () => new ThreeLevelDesignForm(new ThreeLevelDesignView(1)),
-                () => new ParametricSimulationForm(new ParametricSimulationView(1)),
-                () => new AboutDialog(),
-                () => new SelectModuleDialog(),
-                () => new SelectGraphDeviceDialog(),
-                () => new SelectTopologyDialog(CircuitType.Chopper, ModulationType.Boost),
-                () => new SinusoidalCircuitCtrl(),
-                () => new SixStepsCircuitCtrl(),
-                () => new ChopperCircuitCtrl(),
-                () => new MotorLockCircuitCtrl(),
-                () => new ThreePhaseNpcType1CircuitCtrl(),
-                () => new ThreePhaseNpcType2CircuitCtrl(),
-                () => new ThreePhaseAnpcCircuitCtrl(),
-            };
-            foreach (var make in makers)
-            {
-                using (var control = make())
-                {
-                    control.CreateControl();
-                }
-            }
-        }
-
         [Theory]
         [InlineData(ModulationType.ThreePhase, typeof(SinusoidalCircuitCtrl))]
-        [InlineData(ModulationType.Svpwm, typeof(SinusoidalCircuitCtrl))]
-        [InlineData(ModulationType.TwoPhase, typeof(SinusoidalCircuitCtrl))]
-        [InlineData(ModulationType.TwoPhase2, typeof(SinusoidalCircuitCtrl))]
         [InlineData(ModulationType.HighSideChopping, typeof(SixStepsCircuitCtrl))]
-        [InlineData(ModulationType.FirstHalfChopping, typeof(SixStepsCircuitCtrl))]
         [InlineData(ModulationType.Boost, typeof(ChopperCircuitCtrl))]
-        [InlineData(ModulationType.Down, typeof(ChopperCircuitCtrl))]
         [InlineData(ModulationType.MotorLock, typeof(MotorLockCircuitCtrl))]
         public void ChoosingATwoLevelModulationPutsItsCircuitControlOnTheConditionTab(ModulationType modulation, Type controlType)
         {

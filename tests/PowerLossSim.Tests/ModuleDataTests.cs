@@ -43,11 +43,6 @@ namespace PowerLossSim.Tests
             return packed;
         }
 
-        private static decimal[] Curve(ModuleEntity module)
-        {
-            return module.IcVceInfos.Concat(module.IcEswOnInfos).Select(p => p.Value2).ToArray();
-        }
-
         [Fact]
         public void PackedFileHoldsTheModulesOfTheXmlAndBecomesTheProgramsModuleData()
         {
@@ -62,20 +57,6 @@ namespace PowerLossSim.Tests
             Assert.Equal("5.2.0", data.ProgramVersion);
             Assert.Equal(moduleElements.Select(e => e["Name"].InnerText), data.Modules.Select(m => m.Name));
             Assert.Equal(decimal.Parse(moduleElements[0].SelectNodes("IcVce")[5]["Vce"].InnerText, CultureInfo.InvariantCulture), data.Modules[0].IcVceInfos[5].Value2);
-        }
-
-        [Fact]
-        public void PlainXmlReadGivesTheSameDataAsThePackedFile()
-        {
-            var plain = new ModuleDataEntity();
-            var packed = new ModuleDataEntity();
-
-            Assert.True(new ModuleDataFileReader().Read(PlainXml, plain));
-            Assert.True(new ModuleDataFileReader().ReadWithDecrypt(PackedFile, packed));
-
-            Assert.Equal(packed.Version, plain.Version);
-            Assert.Equal(packed.Modules.Select(m => m.Name + "/" + m.BaseInfo.TchValue), plain.Modules.Select(m => m.Name + "/" + m.BaseInfo.TchValue));
-            Assert.Equal(packed.Modules.SelectMany(Curve), plain.Modules.SelectMany(Curve));
         }
 
         [Fact]

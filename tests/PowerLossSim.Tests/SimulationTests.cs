@@ -10,6 +10,8 @@ namespace PowerLossSim.Tests
 {
     // Designs simulated the way the design views join them: a CircuitFactory circuit with its
     // modules, a filled ConditionEntity and Simulate, on the module data shipped with the source.
+    // The chosen modulation is static state, so these run in the collection of the other simulating tests.
+    [Collection("AppEnvironments")]
     public class SimulationTests
     {
         private static readonly Lazy<ModuleDataEntity> Data = new Lazy<ModuleDataEntity>(() =>
