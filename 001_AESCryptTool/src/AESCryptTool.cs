@@ -195,9 +195,16 @@ namespace AESCryptTool
                 outFs.Flush();
                 //クローズ処理
                 inFs.Close();
-                outCs.Close();
-                decrytor.Dispose();
-                outFs.Close();
+                try
+                {
+                    outCs.Close();
+                }
+                finally
+                {
+                    decrytor.Dispose();
+                    outFs.Close();
+                    aes.Clear();
+                }
             }
             catch (Exception e)
             {
