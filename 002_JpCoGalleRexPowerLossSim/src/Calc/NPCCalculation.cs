@@ -263,7 +263,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc {
                         dtPvf[3] = dtDuty_N * idio[3] * dtTime * (double) dtVf[3] / 1000;
                         dtPVfRatio[3] = dtPvf[3] * (1 - (double) modEnt[3].GetChannelRatio((decimal) idio[3]));
                         dtErr[3] = modEnt[3].GetErrFromIcErr((decimal) idio[3]);
-                        if (dtDivRadBuffer < 180) {
+                        if (dtDivRadBuffer > 180 && dtDivRadBuffer < 360) {
                             dtEddsw_F[3] = dtSW * (double) dtErr[3];
                         }
                     }
