@@ -61,7 +61,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
 		/// <returns>1-6 for Sector 1-6</returns>
 		private static double getSector(double dtRadBuffer)
 		{
-			// Exact multiples of 60 fall to sector 0, and so do 420 and above. For sector 0
+			// Angles of 420 and above fall to sector 0. For sector 0
 			// getDutyFromSector returns 0 for every leg. Angles below 60, including negative ones,
 			// count as sector 1, and 360 to 420 wraps to 1.
 			double dtSector = 0;
@@ -69,27 +69,27 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
 			{
 				dtSector = 1;
 			}
-			else if (dtRadBuffer > 60 && dtRadBuffer < 120)
+			else if (dtRadBuffer >= 60 && dtRadBuffer < 120)
 			{
 				dtSector = 2;
 			}
-			else if (dtRadBuffer > 120 && dtRadBuffer < 180)
+			else if (dtRadBuffer >= 120 && dtRadBuffer < 180)
 			{
 				dtSector = 3;
 			}
-			else if (dtRadBuffer > 180 && dtRadBuffer < 240)
+			else if (dtRadBuffer >= 180 && dtRadBuffer < 240)
 			{
 				dtSector = 4;
 			}
-			else if (dtRadBuffer > 240 && dtRadBuffer < 300)
+			else if (dtRadBuffer >= 240 && dtRadBuffer < 300)
 			{
 				dtSector = 5;
 			}
-			else if (dtRadBuffer > 300 && dtRadBuffer < 360)
+			else if (dtRadBuffer >= 300 && dtRadBuffer < 360)
 			{
 				dtSector = 6;
 			}
-			else if (dtRadBuffer > 360 && dtRadBuffer < 420)
+			else if (dtRadBuffer >= 360 && dtRadBuffer < 420)
 			{
 				dtSector = 1;
 			}
