@@ -153,7 +153,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
                         result = (((inputM * Math.Sin(((dtRad - 120) / 180) * Math.PI)) + ((1 - (inputM * Math.Cos(((dtRad - 150) / 180) * Math.PI))) / 2)));
                         break;
                     case 4:
-                        result = (((inputM * Math.Cos(((dtRad - 120) / 180) * Math.PI)) + ((1 - (inputM * Math.Cos(((dtRad - 210) / 180) * Math.PI))) / 2)));
+                        result = (((inputM * Math.Cos(((dtRad - 210) / 180) * Math.PI)) + ((1 - (inputM * Math.Cos(((dtRad - 210) / 180) * Math.PI))) / 2)));
                         break;
                     case 5:
                         result = (((inputM * Math.Cos(((dtRad - 270) / 180) * Math.PI)) + ((1 - (inputM * Math.Cos(((dtRad - 270) / 180) * Math.PI))) / 2)));
