@@ -351,9 +351,15 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
                     if (dtIdi[3] > 0)
                     {
                         dtDi1_I_VF[3] = modEnt[3].GetVfFromIcVf((decimal)dtIdi[3]);
-                        // Unlike element 2, this uses (1 − dtSw_P) in both halves. Past 180°
-                        // dtSw_P is 0, so the whole step is counted.
-                        dtDi1Io[3] = (1 - dtSw_P) * dtIdi[3] * dtSWPeriodPerSec * (double)dtDi1_I_VF[3] / 1000d;
+                        // Like element 2, this uses the complement of the active half's duty.
+                        if (dtRadDelta < 180)
+                        {
+                            dtDi1Io[3] = (1 - dtSw_P) * dtIdi[3] * dtSWPeriodPerSec * (double)dtDi1_I_VF[3] / 1000d;
+                        }
+                        else
+                        {
+                            dtDi1Io[3] = (1 - dtSw_N) * dtIdi[3] * dtSWPeriodPerSec * (double)dtDi1_I_VF[3] / 1000d;
+                        }
 
                         dtDi1Pc[3] = dtDi1Io[3] * (1 - (double)modEnt[3].GetChannelRatio((decimal)dtIdi[3]));
 
@@ -636,6 +642,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
