@@ -1098,7 +1098,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.IO
                 module.BaseInfo.RthJaHsless_T4aDiValue = decmValue;
 
                 // 時間対ZthJC_Hsless
-                this.ReadDecimalValuePairs(itemElement, "RthJc", "Time","Zth", module.RthJaHslessInfos);
+                this.ReadDecimalValuePairs(itemElement, "RthJaHsless", "Time","Zth", module.RthJaHslessInfos);
 
                 // アイテムの登録
                 moduleData.RegisterModule(module);
