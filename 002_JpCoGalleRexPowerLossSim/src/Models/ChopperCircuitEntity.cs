@@ -225,8 +225,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
         /// </summary>
         public int? Diode1GroupNumber
         {
-            get { return this.BaseElementGroupNumbers[ChopperCircuitEntity.Diode1ElementIndex]; }
-            private set { this.BaseElementGroupNumbers[ChopperCircuitEntity.Diode1ElementIndex] = value; }
+            get { return this.BaseElementGroupNumbers[(this.ModulationType == ModulationType.MotorLock) ? ChopperCircuitEntity.Diode1ElementIndexOnMotorLock : ChopperCircuitEntity.Diode1ElementIndex]; }
+            private set { this.BaseElementGroupNumbers[(this.ModulationType == ModulationType.MotorLock) ? ChopperCircuitEntity.Diode1ElementIndexOnMotorLock : ChopperCircuitEntity.Diode1ElementIndex] = value; }
         }
 
         /// <summary>
@@ -234,8 +234,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
         /// </summary>
         public int? Diode2GroupNumber
         {
-            get { return this.BaseElementGroupNumbers[ChopperCircuitEntity.Diode2ElementIndex]; }
-            private set { this.BaseElementGroupNumbers[ChopperCircuitEntity.Diode2ElementIndex] = value; }
+            get { return this.BaseElementGroupNumbers[(this.ModulationType == ModulationType.MotorLock) ? ChopperCircuitEntity.Diode2ElementIndexOnMotorLock : ChopperCircuitEntity.Diode2ElementIndex]; }
+            private set { this.BaseElementGroupNumbers[(this.ModulationType == ModulationType.MotorLock) ? ChopperCircuitEntity.Diode2ElementIndexOnMotorLock : ChopperCircuitEntity.Diode2ElementIndex] = value; }
         }
 
         /// <summary>
