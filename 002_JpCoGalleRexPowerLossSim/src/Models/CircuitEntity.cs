@@ -279,7 +279,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
         }
 
         public decimal GetTsValueLowerRange() {
-            return Modules.Min(item => item != null ? item.BaseInfo.TsMinValue : decimal.MinValue);
+            return Modules.Max(item => item != null ? item.BaseInfo.TsMinValue : decimal.MinValue);
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
 
             if (item.Module == null)
             {
-                return decimal.MaxValue;
+                return decimal.MinValue;
             }
 
             return item.Module.BaseInfo.TsMinValue;
@@ -419,7 +419,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
             }
 
             if(item.Module == null) {
-                return decimal.MaxValue;
+                return decimal.MinValue;
             }
 
             return item.Module.BaseInfo.TsMinValue;
