@@ -372,17 +372,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models {
             // Slots 2 and 3 are given this same module with separate groups 2 and 3, and position
             // 3 records position 2. SetModule2 can later place a different module there, since
             // slot 2 stays usable while slot 1 holds a 1in1 module.
-            if (oldModuleSegment != (int)ModuleSegment.OneInOne) {
-                Module2 = module;
-                BaseRefElementNumbers[2] = null;
-                Transistor2GroupNumber = 2;
-                Diode2GroupNumber = 2;
-                Module3 = module;
-                BaseRefElementNumbers[3] = 2;
-                Transistor3GroupNumber = 3;
-                Diode3GroupNumber = 3;
-            }
-            if (oldModuleSegment != (int)ModuleSegment.OneInOneDiode) {
+            if (oldModuleSegment != (int)ModuleSegment.OneInOne && oldModuleSegment != (int)ModuleSegment.OneInOneDiode) {
                 Module2 = module;
                 BaseRefElementNumbers[2] = null;
                 Transistor2GroupNumber = 2;
