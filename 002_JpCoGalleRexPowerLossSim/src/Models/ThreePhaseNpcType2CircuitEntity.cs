@@ -691,7 +691,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
 
             // Unlike the TwoInOne path, this one leaves Module2 and Module3 untouched.
             this.Module4 = lowerModule;  // 第二引数に指定したモジュールを設定
-            this.BaseRefElementNumbers[4] = 1;
+            this.BaseRefElementNumbers[4] = null;
             this.Transistor4GroupNumber = 4;
             this.Diode4GroupNumber = 4;
             this.Diode6GroupNumber = 4;
