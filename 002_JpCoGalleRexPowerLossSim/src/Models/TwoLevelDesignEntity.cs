@@ -636,8 +636,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
                         = (calcResults[0].dtdTc_f + calcResults[1].dtdTc_f + calcResults[2].dtdTc_f + calcResults[3].dtdTc_f) / 4;
                     break;
                 case 5:
-                    calcResults[0].dtdTc_f = calcResults[1].dtdTc_f = calcResults[2].dtdTc_f = calcResults[3].dtdTc_f
-                        = (calcResults[0].dtdTc_f + calcResults[1].dtdTc_f + calcResults[2].dtdTc_f + calcResults[3].dtdTc_f) / 5;
+                    calcResults[0].dtdTc_f = calcResults[1].dtdTc_f = calcResults[2].dtdTc_f = calcResults[3].dtdTc_f = calcResults[4].dtdTc_f
+                        = (calcResults[0].dtdTc_f + calcResults[1].dtdTc_f + calcResults[2].dtdTc_f + calcResults[3].dtdTc_f + calcResults[4].dtdTc_f) / 5;
                     break;
                 case 1: //回路構成1in1はここで計算結果に反映する処理が不要
                     break;
