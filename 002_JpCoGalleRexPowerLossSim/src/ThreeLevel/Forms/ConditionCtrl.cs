@@ -164,7 +164,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// <returns>ケース温度の名称</returns>
         private static string GetTcName()
         {
-            // The case temperature label text is chosen once, here. SetTableLayoutPanel may later
+            // The default case temperature label text is chosen here. SetTableLayoutPanel may later
             // replace it for some circuit types.
             if (AppEnvironments.UseMileriaSimulation)
             {
@@ -802,7 +802,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         {
             // One text box serves both Tc and Ts, and this label text decides which property gets
             // the input. SetTableLayoutPanel shows that label only for Sinusoidal, SixSteps and
-            // Chopper, and nothing shown here sets it back. Both UpdateByTcValue and
+            // Chopper, and sets it back for other circuit types. Both UpdateByTcValue and
             // UpdateByTsValue write into this box, so writing either property is copied into
             // whichever one the label selects.
             if (Resources.ConditionCtrl_lblTcValue3.Equals(this._lblTcValue.Text))
@@ -1181,6 +1181,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             else
             {
                 this._lblIoValueUnit.Text = Resources.Unit_Arms;
+                this._lblTcValue.Text = GetTcName();
             }            
 
             switch (circuitType)
