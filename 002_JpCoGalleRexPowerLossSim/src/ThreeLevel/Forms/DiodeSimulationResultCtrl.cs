@@ -80,13 +80,14 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // _number starts at 0, so this assignment passes the equality check and runs
             // UpdateByNumber.
             Number = 1;
+            Label = 1;
             // _showAlert already defaults to false, so this setter returns early. The explicit
             // UpdateByShowAlert call below is what applies the initial alert state.
             ShowAlert = false;
 
             UpdateByNumber();
-            // Label is not assigned in the constructor, so _label is still 0 here. The captions
-            // are formatted with 0 until Label is set to 1 or more.
+            // Label is assigned 1 above, so the captions are formatted with 1 until Label is
+            // changed.
             UpdateByLabel();
             UpdateByShowAlert();
         }
