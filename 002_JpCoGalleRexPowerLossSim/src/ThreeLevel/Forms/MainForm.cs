@@ -269,7 +269,16 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // With no resolver, loading the file fetches no external DTDs or entities, so only the
             // file itself is read.
             xmldoc.XmlResolver = null;
-            xmldoc.Load(View.RecentDesign1FilePath);
+            try
+            {
+                xmldoc.Load(View.RecentDesign1FilePath);
+            }
+            catch (XmlException)
+            {
+                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
+                    Properties.Resources.MessageText_W0009);
+                return;
+            }
             // The last top-level node of the file decides the route. When its name is
             // "Parametric", the file opens in the parametric simulation form, and anything else
             // goes to the two-level or three-level path. A comment or processing instruction
@@ -336,7 +345,16 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
             xmldoc.XmlResolver = null;
-            xmldoc.Load(View.RecentDesign2FilePath);
+            try
+            {
+                xmldoc.Load(View.RecentDesign2FilePath);
+            }
+            catch (XmlException)
+            {
+                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
+                    Properties.Resources.MessageText_W0009);
+                return;
+            }
             if (xmldoc.LastChild.Name != "Parametric")
             {
                 TwoLevelDesignView twoLevelDesignView;
@@ -394,7 +412,16 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             }
             System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
             xmldoc.XmlResolver = null;
-            xmldoc.Load(View.RecentDesign3FilePath);
+            try
+            {
+                xmldoc.Load(View.RecentDesign3FilePath);
+            }
+            catch (XmlException)
+            {
+                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
+                    Properties.Resources.MessageText_W0009);
+                return;
+            }
             if (xmldoc.LastChild.Name != "Parametric")
             {
                 TwoLevelDesignView twoLevelDesignView;
@@ -460,7 +487,16 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             }
             System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
             xmldoc.XmlResolver = null;
-            xmldoc.Load(sourceFilePath);
+            try
+            {
+                xmldoc.Load(sourceFilePath);
+            }
+            catch (XmlException)
+            {
+                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
+                    Properties.Resources.MessageText_W0009);
+                return;
+            }
             if (xmldoc.LastChild.Name != "Parametric")
             {
                 TwoLevelDesignView twoLevelDesignView;
