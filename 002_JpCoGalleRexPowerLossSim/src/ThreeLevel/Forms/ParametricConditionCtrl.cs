@@ -232,8 +232,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         /// <summary>
         /// Forwards the checkbox to the matching control in the two-level design form:
-        /// complementary action for six-step, synchronous rectification for chopper. Other circuit
-        /// types ignore it.
+        /// complementary action for six-step, synchronous rectification for chopper and motor
+        /// lock. Other circuit types ignore it.
         /// </summary>
         private void _chkComplemental_CheckedChanged(object sender, EventArgs e)
         {
@@ -241,9 +241,13 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             {
                 ((SixStepsCircuitCtrl)this.TwoLevelDesignForm._ucConditionCircuit)._chkComplemental.Checked = _chkComplemental.Checked;
             }
-            else if (_circuitType == CircuitType.Chopper)
+            else if (_circuitType == CircuitType.Chopper && this._modulationType != ModulationType.MotorLock)
             {
                 ((ChopperCircuitCtrl)this.TwoLevelDesignForm._ucConditionCircuit)._chkSynchronous.Checked = _chkComplemental.Checked;
+            }
+            else if (_circuitType == CircuitType.Chopper)
+            {
+                ((MotorLockCircuitCtrl)this.TwoLevelDesignForm._ucConditionCircuit)._chkSynchronous.Checked = _chkComplemental.Checked;
             }
         }
 
