@@ -561,6 +561,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                         {
                             SaveDesign();
                         }
+                        e.Cancel = CanSave;
                         break;
                 }
             }
