@@ -140,14 +140,18 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             //初めて呼ばれた場合
             if (_isFirst)
             {
-                // The first CheckedChanged only restores the caller's selection. If that button
-                // was not yet checked, checking it raises this handler again with _isFirst already
-                // false, and that second pass does the clearing and updates the properties.
+                // The first CheckedChanged restores the caller's selection. If that button was not
+                // yet checked, checking it raises this handler again with _isFirst already false,
+                // and that second pass does the clearing and updates the properties. If it was
+                // already checked, this pass goes on to do that work itself.
                 _isFirst = false;
-                _previousSelected.Checked = true;
+                if (!_previousSelected.Checked)
+                {
+                    _previousSelected.Checked = true;
 
-                // このメソッドの処理を抜けます
-                return;
+                    // このメソッドの処理を抜けます
+                    return;
+                }
             }
 
             //イベント削除
