@@ -515,7 +515,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
 
       // Unchecked means forced Vf; complementary switching clears it.
-      this._circuit.Module1.UseVfForced = !this._chkComplemental.Checked;
+      if (this._circuit.Module1 != null)
+      {
+        this._circuit.Module1.UseVfForced = !this._chkComplemental.Checked;
+      }
       this.UpdateCircuitImage();
 
       // The parent form must be a TwoLevelDesignForm, or this cast throws.
