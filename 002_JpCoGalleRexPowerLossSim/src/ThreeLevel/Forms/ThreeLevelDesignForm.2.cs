@@ -537,6 +537,19 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var pngFilePath = Path.Combine(filePath, fileName + AppEnvironments.PngGraphFileExtension);
             var csvFilePath = Path.Combine(filePath, fileName + AppEnvironments.CsvResultFileAndGraphFileExtension);
             var graphSeries = new List<GraphSeriesView>();
+            foreach (var series in _chtGraph.Series)
+            {
+                if (series.Enabled)
+                {
+                    var graphSery = new GraphSeriesView(series.Name);
+                    graphSery.IsAxisYSecondary = series.YAxisType == AxisType.Secondary;
+                    foreach (var point in series.Points)
+                    {
+                        graphSery.Points.Add(new GraphSeriesPointView(point.XValue, point.YValues[0]));
+                    }
+                    graphSeries.Add(graphSery);
+                }
+            }
 
             DialogResult tryAgain;
             // The CSV is written first, and the PNG only after the CSV succeeds. Any answer other
