@@ -647,6 +647,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             {
                 GraphChartArea.AxisY.ScaleView.ZoomReset();
             }
+            while (GraphChartArea.AxisY2.ScaleView.IsZoomed)
+            {
+                GraphChartArea.AxisY2.ScaleView.ZoomReset();
+            }
 
             // 軸の最小値・最大値の入力欄の活性状態を制御する
             UpdateGraphAxisRangeEnabled();
