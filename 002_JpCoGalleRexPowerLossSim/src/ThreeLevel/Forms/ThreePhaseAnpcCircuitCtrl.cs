@@ -717,13 +717,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             if (this.Circuit.Module1 != null && this.Circuit.Module1.Segment == ModuleSegment.FourInOneTtypeINV
                 && !string.IsNullOrEmpty(this.Module1PValue) && !string.IsNullOrEmpty(this.Module3PValue))
             {
-                // Module1PValue is overwritten with the sum of both losses, so afterwards it no
-                // longer holds module 1's own value. For example, "12.34" and "5.60" give "17.94".
-                // Its setter calls only UpdateModule1, so this does not re-enter UpdateModule3.
+                // Module 1's label shows the sum of both losses, while Module1PValue keeps module
+                // 1's own value. For example, "12.34" and "5.60" give "17.94".
                 // double.Parse uses the current culture and throws FormatException on text that is
                 // not a number.
-                this.Module1PValue = (double.Parse(this.Module1PValue) + double.Parse(this.Module3PValue)).ToString("0.00");
-                UpdateModulePValueLabel(this._lblModule1PValue, this.Module1PValue);
+                UpdateModulePValueLabel(this._lblModule1PValue, (double.Parse(this.Module1PValue) + double.Parse(this.Module3PValue)).ToString("0.00"));
                 // Only the label is blanked. Module3PValue keeps its value, so anything reading
                 // the property still sees module 3's own loss.
                 this._lblModule3PValue.Text = string.Empty;
