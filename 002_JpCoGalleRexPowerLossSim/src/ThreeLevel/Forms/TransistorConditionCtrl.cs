@@ -337,8 +337,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             get => this._V_Flg;
             set
             {
-                this.TrDiCS_VisChg(this._V_Flg);
                 this._V_Flg = value;
+                this.TrDiCS_VisChg(this._V_Flg);
             }
         }
 
@@ -445,10 +445,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// </summary>
         public void UpdateByReadOnly()
         {
-            // Every box, including an Rg box currently showing "-", takes the panel-wide ReadOnly
-            // value here.
-            this._txtRgOnValue.ReadOnly      = this.ReadOnly;
-            this._txtRgOffValue.ReadOnly     = this.ReadOnly;
+            // Every box takes the panel-wide ReadOnly value here, but an Rg box showing "-" or
+            // locked by updateReadOnlyFlag stays read-only.
+            this._txtRgOnValue.ReadOnly      = this.ReadOnly || this.RgOnValue == "-" || updateReadOnlyFlag;
+            this._txtRgOffValue.ReadOnly     = this.ReadOnly || this.RgOffValue == "-" || updateReadOnlyFlag;
             this._txtRthTrValue.ReadOnly     = this.ReadOnly;
             this._txtRthDiValue.ReadOnly     = this.ReadOnly;
             this._txtRthCSValue.ReadOnly     = this.ReadOnly;
