@@ -66,6 +66,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // _number starts at 0, so assigning 1 passes the equality check and runs
             // UpdateByNumber once here as well.
             this.Number = 1;
+            this.Label = 1;
             this.ShowAlert = false;
             // Null stores no module and leaves the DC (S-D) and Err rows in their designer
             // visibility.
@@ -75,8 +76,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // ShowAlert false already matches the field's initial false, so its setter alone would
             // never run UpdateByShowAlert.
             this.UpdateByNumber();
-            // Label is not assigned in the constructor, so these texts are formatted with the
-            // field's initial 0 until a caller sets Label to 1 or more.
+            // Label is assigned 1 above, so these texts are formatted with 1 until a caller
+            // changes Label.
             this.UpdateByLabel();
             this.UpdateByShowAlert();
         }
@@ -524,6 +525,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 // reference but leaves the rows with whatever visibility they had before.
                 this._module = value;
 
+                this.UpdateByLabel();
+
                 if (value == null)
                     return;
 
@@ -556,8 +559,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         private void UpdateByLabel()
         {
             // A null module takes the else branch, so the labels fall back to the non-MOSFET
-            // texts. Setting Module does not rerun this method, so set Module before Label, or the
-            // device-type texts stay as they were.
+            // texts. Setting Module reruns this method, so the device-type texts follow the
+            // current module.
             if (this.Module != null && this.Module.SwitchingElement == SwitchingElement.MOSFET)
             {
                 // The suffix is joined to the number before formatting, so Label 2 passes "2
