@@ -1157,15 +1157,18 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// </summary>
         private void LoadDesign()
         {
-            // Cancel stops before the file dialog. Yes saves first, and loading then goes ahead
-            // whatever the save returns.
+            // Cancel stops before the file dialog. Yes saves first, and loading stops if the save
+            // does not complete.
             var saveConfirmResult = ConfirmSaveDesign();
             switch (saveConfirmResult)
             {
                 case DialogResult.Cancel:
                     return;
                 case DialogResult.Yes:
-                    SaveDesign();
+                    if (!SaveDesign())
+                    {
+                        return;
+                    }
                     break;
                 default:    // DialogResult.No
                     break;
