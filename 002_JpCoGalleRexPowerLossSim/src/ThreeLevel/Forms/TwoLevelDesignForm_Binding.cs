@@ -186,8 +186,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 decimal module1D2PValue = PowerLossSimUtility.FloorResultValue(View.SimulationResult.DiodeResults.FirstOrDefault(item => item.Number == 2).PValue);
                 // Outside MotorLock, T3 and D4 are 0, so they add nothing to the
                 // SixInOne/SevenInOne/CIB chopper sum below.
-                decimal module1T3PValue = ModulationType != PowerLossSim.ModulationType.MotorLock ? 0.0M : PowerLossSimUtility.FloorResultValue(View.SimulationResult.DiodeResults.FirstOrDefault(item => item.Number == 3).PValue);
-                decimal module1D4PValue = ModulationType != PowerLossSim.ModulationType.MotorLock ? 0.0M : PowerLossSimUtility.FloorResultValue(View.SimulationResult.TransistorResults.FirstOrDefault(item => item.Number == 4).PValue);
+                decimal module1T3PValue = ModulationType != PowerLossSim.ModulationType.MotorLock ? 0.0M : PowerLossSimUtility.FloorResultValue(View.SimulationResult.TransistorResults.FirstOrDefault(item => item.Number == 3).PValue);
+                decimal module1D4PValue = ModulationType != PowerLossSim.ModulationType.MotorLock ? 0.0M : PowerLossSimUtility.FloorResultValue(View.SimulationResult.DiodeResults.FirstOrDefault(item => item.Number == 4).PValue);
 
                 // Each part is floored before the module totals are added, so a total is a sum of
                 // floored parts, not the floor of the raw sum.
