@@ -256,6 +256,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             this._rdoMotorLockModulation.TabStop = true;
             this._rdoMotorLockModulation.Text = "rdoMotorLockModulation";
             this._rdoMotorLockModulation.UseVisualStyleBackColor = true;
+            this._rdoMotorLockModulation.CheckedChanged += new System.EventHandler(this.ModulationRadioButton_CheckedChanged);
             // 
             // _grpSinusoidalCircuit
             // 
