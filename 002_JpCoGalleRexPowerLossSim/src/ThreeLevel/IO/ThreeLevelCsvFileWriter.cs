@@ -359,9 +359,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.IO
 
                 // 素子通流温度
                 sb.AppendFormat("Name,{0}", designView.ConditionView.TransistorConditionViews[0].Name);
-                sb.AppendFormat(",{0}", designView.ConditionView.TransistorConditionViews[1].Name);
                 sb.AppendFormat(",{0}", designView.ConditionView.TransistorConditionViews[2].Name);
-                sb.AppendFormat(",{0}", designView.ConditionView.TransistorConditionViews[3].Name).AppendLine();
+                sb.AppendFormat(",{0}", designView.ConditionView.TransistorConditionViews[3].Name);
+                sb.AppendFormat(",{0}", designView.ConditionView.TransistorConditionViews[1].Name).AppendLine();
 
                 sb.AppendFormat("Data@Tj,{0}", module1.BaseInfo.TchValue);
                 sb.AppendFormat(",{0}", module3.BaseInfo.TchValue);
@@ -369,7 +369,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.IO
                 sb.AppendFormat(",{0}", module1.BaseInfo.TchValue).AppendLine();
 
                 // Rg and Rth rows read condition views 0, 2, 3, 1, the order the ANPC results were
-                // placed in. The Name row above lists views in plain index order 0, 1, 2, 3.
+                // placed in. The Name row above lists views in the same order 0, 2, 3, 1.
                 // TransistorConditionViews needs at least four entries.
                 sb.Append("Rg(on)(Ω)");
                 if (designView.ConditionView.TransistorConditionViews[0].RgOnValue != "9999")
