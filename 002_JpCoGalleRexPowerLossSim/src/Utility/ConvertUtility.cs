@@ -54,7 +54,12 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         public static double DoubleParseImprement(string value, NumberStyles style, IFormatProvider provider)
         {
             // The rewrite is decided by a current-culture parse with default style, independent of
-            // the style and provider passed here.
+            // the style and provider passed here. Text that already parses with them is used as is.
+            double result;
+            if (double.TryParse(value, style, provider, out result))
+            {
+                return result;
+            }
             return double.Parse(ConvertDoubleStringMultilingual(value), style, provider);
         }
 
