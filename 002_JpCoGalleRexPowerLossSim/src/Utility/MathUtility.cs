@@ -40,8 +40,13 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
             // Example with digit 2: 1.239 * 100 = 123.9, floored to 123, divided by 100 gives
             // 1.23. Negative values move away from zero, so -1.231 gives -1.24.
             double zeroPos = Math.Pow(10, digit);
+            double original = value;
             value *= zeroPos;
             value = Math.Floor(value);
+            if ((value + 1) / zeroPos <= original)
+            {
+                value += 1;
+            }
             value /= zeroPos;
 
             return value;
