@@ -15,8 +15,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
         public static MutableCondition doCalculationOne(InputCondition con2)
         {
             MutableCondition ret = new MutableCondition();
-            // Angles on a 60° boundary, or at 420° and above, give sector 0, with all duties 0 and
-            // Io unchanged.
+            // Angles of 420° and above give sector 0, with all duties 0 and Io unchanged.
             double dtSector = getSector(con2.RadDelta);
 
             //素子毎のデューティ
@@ -78,27 +77,27 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc
             {
                 dtSector = 1;
             }
-            else if (dtRadBuffer > 60 && dtRadBuffer < 120)
+            else if (dtRadBuffer >= 60 && dtRadBuffer < 120)
             {
                 dtSector = 2;
             }
-            else if (dtRadBuffer > 120 && dtRadBuffer < 180)
+            else if (dtRadBuffer >= 120 && dtRadBuffer < 180)
             {
                 dtSector = 3;
             }
-            else if (dtRadBuffer > 180 && dtRadBuffer < 240)
+            else if (dtRadBuffer >= 180 && dtRadBuffer < 240)
             {
                 dtSector = 4;
             }
-            else if (dtRadBuffer > 240 && dtRadBuffer < 300)
+            else if (dtRadBuffer >= 240 && dtRadBuffer < 300)
             {
                 dtSector = 5;
             }
-            else if (dtRadBuffer > 300 && dtRadBuffer < 360)
+            else if (dtRadBuffer >= 300 && dtRadBuffer < 360)
             {
                 dtSector = 6;
             }
-            else if (dtRadBuffer > 360 && dtRadBuffer < 420)
+            else if (dtRadBuffer >= 360 && dtRadBuffer < 420)
             {
                 dtSector = 1;
             }
