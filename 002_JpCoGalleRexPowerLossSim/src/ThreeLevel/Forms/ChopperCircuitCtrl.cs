@@ -304,7 +304,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         private void _chkSynchronous_CheckedChanged(object sender, EventArgs e)
         {
             // 同期整流では強制Vfを使わない
-            _circuit.Module1.UseVfForced = !this._chkSynchronous.Checked;
+            if (_circuit.Module1 != null)
+            {
+                _circuit.Module1.UseVfForced = !this._chkSynchronous.Checked;
+            }
 
             this.UpdateCircuitImage();
 

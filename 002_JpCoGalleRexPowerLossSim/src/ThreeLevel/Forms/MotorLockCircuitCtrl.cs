@@ -394,9 +394,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// <param name="e">イベントのデータ。</param>
         private void _chkSynchronous_CheckedChanged(object sender, EventArgs e)
         {
-            // A checked box means synchronous rectification, so forced Vf is turned off. This
-            // handler dereferences Module1 and expects an upper module to exist.
-            _circuit.Module1.UseVfForced = !this._chkSynchronous.Checked;
+            // A checked box means synchronous rectification, so forced Vf is turned off.
+            if (_circuit.Module1 != null)
+            {
+                _circuit.Module1.UseVfForced = !this._chkSynchronous.Checked;
+            }
 
             this.UpdateCircuitImage();
 
