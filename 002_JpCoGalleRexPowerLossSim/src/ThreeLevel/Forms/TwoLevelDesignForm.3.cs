@@ -518,6 +518,20 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var pngGraphFilePath = Path.Combine(directoryName, saveFileNameWithoutExtension + AppEnvironments.PngGraphFileExtension);
             var csvGraphFilePath = Path.Combine(directoryName, saveFileNameWithoutExtension + AppEnvironments.CsvResultFileAndGraphFileExtension);
             var graphSeriesView = new List<GraphSeriesView>();
+            foreach (var series in _chtGraph.Series)
+            {
+                if (!series.Enabled)
+                {
+                    continue;
+                }
+                var graphSeriesViewItem = new GraphSeriesView(series.Name);
+                graphSeriesViewItem.IsAxisYSecondary = series.YAxisType == AxisType.Secondary;
+                foreach (var point in series.Points)
+                {
+                    graphSeriesViewItem.Points.Add(new GraphSeriesPointView(point.XValue, point.YValues[0]));
+                }
+                graphSeriesView.Add(graphSeriesViewItem);
+            }
             DialogResult dialogResult;
             // Writing is retried for as long as the user picks Retry. The PNG is written only
             // after the CSV save succeeds, so a failed attempt leaves no PNG behind.
