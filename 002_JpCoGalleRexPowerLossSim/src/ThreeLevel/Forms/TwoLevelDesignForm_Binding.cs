@@ -541,6 +541,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             {
                 GraphChartArea.AxisY.ScaleView.ZoomReset();
             }
+            while (GraphChartArea.AxisY2.ScaleView.IsZoomed)
+            {
+                GraphChartArea.AxisY2.ScaleView.ZoomReset();
+            }
             // This runs after the zoom is cleared, so the range boxes come back enabled.
             UpdateGraphAxisRangeEnabled();
             // The user ranges are cleared before SetupGraphAxes, so the computed defaults take
