@@ -240,8 +240,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             if (CanSave)
             {
                 var result = MessageBoxWrapper.ShowYesNoCancelQuestion(this, AppEnvironments.AppTitle, ResourceUtility.GetMessage("Q0000"));
-                // Yes saves first, asking for a path if there is none. No falls through and loads,
-                // dropping the edits. Cancel aborts the load.
+                // Yes saves first, asking for a path if there is none, and a save that does not
+                // complete aborts the load. No falls through and loads, dropping the edits. Cancel
+                // aborts the load.
                 switch (result)
                 {
                     case DialogResult.Yes:
@@ -252,6 +253,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                         else
                         {
                             SaveDesign();
+                        }
+                        if (CanSave)
+                        {
+                            return;
                         }
                         break;
 

@@ -733,15 +733,18 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         private void LoadDesign()
         {
-            // Cancel aborts the load. Yes saves first and then goes on to the file dialog. No goes
-            // straight on.
+            // Cancel aborts the load. Yes saves first, and loading stops if the save does not
+            // complete. No goes straight on.
             var confirmResult = ConfirmSaveDesign();
             switch (confirmResult)
             {
                 case DialogResult.Cancel:
                     return;
                 case DialogResult.Yes:
-                    SaveDesign();
+                    if (!SaveDesign())
+                    {
+                        return;
+                    }
                     break;
             }
             if (_ofdDesignFile.ShowDialog(this) != DialogResult.OK)
