@@ -280,7 +280,15 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             document.XmlResolver = null;
 
             // ファイル読み込み
-            document.Load(destFilePath);
+            try
+            {
+                document.Load(destFilePath);
+            }
+            catch (XmlException)
+            {
+                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle, Resources.MessageText_W0009);
+                return;
+            }
 
             // Parametricか
             if (document.LastChild.Name != "Parametric")
