@@ -567,8 +567,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc {
                                                                        dtInputFo / 1000 * dtErrRatio +
                                                                        dtDi1Pvce * dtInputFo / 1000);
             }
-            // In a case of the error, through process is done.
             catch (Exception) {
+                throw;
             }
         }
     }
