@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using Jp.Co.GalleRex.PowerLossSim;
+using Jp.Co.GalleRex.PowerLossSim.Calc;
 using Jp.Co.GalleRex.PowerLossSim.IO;
 using Jp.Co.GalleRex.PowerLossSim.Models;
+using Jp.Co.GalleRex.PowerLossSim.ThreeLevel;
 using Xunit;
 
 namespace PowerLossSim.Tests
@@ -127,6 +129,39 @@ namespace PowerLossSim.Tests
 
             Assert.All(new[] { 0, 1 }, i => AssertHeatsUp(result.TransistorResults[i]));
             Assert.True(result.DiodeResults[4].PValue > 0);
+            // The outer diodes mirror each other, half a cycle apart: the lower one recovers too.
+            AssertLoseAlikeOverTheCycle(result.DiodeResults[0], result.DiodeResults[3]);
+        }
+
+        [Fact]
+        public void ThreeLevelAnpcDesignSimulatesWithTheNeutralSwitchDiodesMirrored()
+        {
+            TestModuleData.Load();
+            var inv = AppEnvironments.ModuleData.Modules.First(m => m.Segment == ModuleSegment.FourInOneTtypeINV);
+            var circuit = (ThreePhaseAnpcCircuitEntity)CircuitFactory.Create(CircuitType.ThreePhaseAnpc);
+            circuit.SetModule1(inv);
+            var design = new DesignEntity { Circuit = circuit, Condition = Condition(circuit, inv, 0.3m) };
+
+            var result = design.Simulate(false, false, false, false);
+
+            AssertHeatsUp(result.TransistorResults[0]);
+            AssertLoseAlikeOverTheCycle(result.DiodeResults[2], result.DiodeResults[3]);
+        }
+
+        private static void AssertLoseAlikeOverTheCycle(CircuitElementSimulationResult a, CircuitElementSimulationResult b)
+        {
+            Assert.Equal((double)a.AngleDetails.Sum(d => d.PowerLossValue), (double)b.AngleDetails.Sum(d => d.PowerLossValue), 3);
+        }
+
+        [Fact]
+        public void SvpwmGivesTheThreeLegsOneDutyWaveAThirdOfACycleApart()
+        {
+            Func<double, double[]> duties = angle => SinusoidalSvpwmCalculation.doCalculationOne(new InputCondition(600, 0.9, 0.5, 100, 30, angle)).TrIoDuty;
+            for (var angle = 0.5; angle < 360; angle++)
+            {
+                Assert.Equal(duties(angle)[0], duties((angle + 120) % 360)[2], 9);
+                Assert.Equal(duties(angle)[0], duties((angle + 240) % 360)[4], 9);
+            }
         }
 
         [Fact]
