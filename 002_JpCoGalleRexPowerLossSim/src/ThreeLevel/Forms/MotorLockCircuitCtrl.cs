@@ -406,7 +406,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var parent = (TwoLevelDesignForm)this.ParentForm;
             parent.View.IsComplemetalOrSynchronous = this._chkSynchronous.Checked;
 
-            //[T500] コンボボックス更新時と同様に、計算結果をクリア
+            // コンボボックス更新時と同様に、計算結果をクリア
             if (_chkSynchronous.Enabled == true)
             {
                 parent.View.CancelSimulate();

@@ -176,7 +176,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 if (!circuit.GetRefElementNumber(igbtCondition.Number).HasValue)
                 {
                     // Rg(on)
-                    // add by 運用保守対応 20140604 start
                     if (!igbtCondition.IsRgOnValueInLowerRange(circuit))
                     {
                         var lowerRange = circuit.GetTransistorRgOnValueLowerRange(igbtCondition.Number);
@@ -222,7 +221,6 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                                         Properties.Resources.Unit_Ohm) + "\n";
                     }
 
-                    // add by 運用保守対応 20140604 end
                 }
             }
 

@@ -64,12 +64,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// </summary>
         private ConditionCtrl _conditionControl = null;
 
-        // 202105 チャート在りの場合にフラグにより無効とするように改修 ▽
         /// <summary>
         /// 読み取り専用かどうをフラグ変更
         /// </summary>
         public bool updateReadOnlyFlag = false;
-        // 202105 チャート在りの場合にフラグにより無効とするように改修 △
 
         /// <summary>
         /// 値の最大長を表す定数です。
@@ -473,9 +471,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // tighten it to read-only, never loosen it.
             this._txtRgOnValue.ReadOnly = this.ReadOnly;
 
-            // 202105 チャート在りの場合にフラグにより無効とするように改修 ▽
+            // チャート在りの場合にフラグにより無効とする
             if (updateReadOnlyFlag) { this._txtRgOnValue.ReadOnly = true; }
-            // 202105 チャート在りの場合にフラグにより無効とするように改修 △
         }
 
         /// <summary>
@@ -495,9 +492,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             this._txtRgOffValue.ReadOnly = this.ReadOnly;
 
-            // 202105 チャート在りの場合にフラグにより無効とするように改修 ▽
+            // チャート在りの場合にフラグにより無効とする
             if (updateReadOnlyFlag) { this._txtRgOffValue.ReadOnly = true; }
-            // 202105 チャート在りの場合にフラグにより無効とするように改修 △
         }
 
         /// <summary>
