@@ -8,7 +8,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views;
 using Jp.Co.GalleRex.PowerLossSim.Utility;
 
-using Ini = Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties.Resources;
+using Resources = Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Properties.Resources;
 
 namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 {
@@ -66,61 +66,61 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 			this.Text = string.Empty;     // 画面切替で文字列変更アニメーションが発生するので、開いた直後にセットしない。
 
 			// 回路タブ
-			this._tabpCircuit.Text = Ini.DesignForm_tabpCircuit;
-			this._tabpCondition.Text = Ini.DesignForm_tabpCondition;
-			this._tabpResult.Text = Ini.DesignForm_tabpResult;
-			this._tabpGraph.Text = Ini.DesignForm_tabpGraph;
-			this._grpSinusoidalCircuit.Text = Ini.CircuitName_Sinusoidal;
-			this._grpSixStepsCircuit.Text = Ini.CircuitName_SixSteps;
-			this._grpChopperCircuit.Text = Ini.CircuitName_Chopper;
-			this._grpOthersCircuit.Text = Ini.CircuitName_Others;
-			this._txtCircuitManual.Text = Ini.TwoLevelDesignForm_txtCircuitManual;
+			this._tabpCircuit.Text = Resources.DesignForm_tabpCircuit;
+			this._tabpCondition.Text = Resources.DesignForm_tabpCondition;
+			this._tabpResult.Text = Resources.DesignForm_tabpResult;
+			this._tabpGraph.Text = Resources.DesignForm_tabpGraph;
+			this._grpSinusoidalCircuit.Text = Resources.CircuitName_Sinusoidal;
+			this._grpSixStepsCircuit.Text = Resources.CircuitName_SixSteps;
+			this._grpChopperCircuit.Text = Resources.CircuitName_Chopper;
+			this._grpOthersCircuit.Text = Resources.CircuitName_Others;
+			this._txtCircuitManual.Text = Resources.TwoLevelDesignForm_txtCircuitManual;
 			this._txtCircuitManual.BackColor = SystemColors.Control; // ReadOnly = trueで入力不可。だが背景色は白くなるので、背景色を指定
 
 			// 運転条件タブ
-			this._txtConditionManual.Text = Ini.TwoLevelDesignForm_txtConditionManual;
+			this._txtConditionManual.Text = Resources.TwoLevelDesignForm_txtConditionManual;
 			// For the same reason as the circuit manual, the read-only text keeps the control
 			// background.
 			this._txtConditionManual.BackColor = SystemColors.Control;
-			this._rdoThreePhaseModulation.Text = Ini.ModulationName_ThreePhase;
+			this._rdoThreePhaseModulation.Text = Resources.ModulationName_ThreePhase;
 			// Location is relative to the parent and is not changed by reparenting, so the stored
 			// coordinates are now read against _pnlCircuit. BringToFront draws the button above
 			// the panel's other contents.
 			this._rdoThreePhaseModulation.Parent = _pnlCircuit;
 			this._rdoThreePhaseModulation.BringToFront();
-			this._rdoSvpwmModulation.Text = Ini.ModulationName_Svpwm;
+			this._rdoSvpwmModulation.Text = Resources.ModulationName_Svpwm;
 			this._rdoSvpwmModulation.Parent = _pnlCircuit;
 			this._rdoSvpwmModulation.BringToFront();
-			this._rdoTwoPhaseModulation.Text = Ini.ModulationName_TwoPhase;
+			this._rdoTwoPhaseModulation.Text = Resources.ModulationName_TwoPhase;
 			this._rdoTwoPhaseModulation.Parent = _pnlCircuit;
 			this._rdoTwoPhaseModulation.BringToFront();
-			this._rdoTwoPhase2Modulation.Text = Ini.ModulationName_TwoPhase2;
+			this._rdoTwoPhase2Modulation.Text = Resources.ModulationName_TwoPhase2;
 			this._rdoTwoPhase2Modulation.Parent = _pnlCircuit;
 			this._rdoTwoPhase2Modulation.BringToFront();
-			this._rdoHighSideChoppingModulation.Text = Ini.ModulationName_HighSideChopping;
+			this._rdoHighSideChoppingModulation.Text = Resources.ModulationName_HighSideChopping;
 			this._rdoHighSideChoppingModulation.Parent = _pnlCircuit;
 			this._rdoHighSideChoppingModulation.BringToFront();
-			this._rdoFirstHalfChoppingModulation.Text = Ini.ModulationName_FirstHalfChopping;
+			this._rdoFirstHalfChoppingModulation.Text = Resources.ModulationName_FirstHalfChopping;
 			this._rdoFirstHalfChoppingModulation.Parent = _pnlCircuit;
 			this._rdoFirstHalfChoppingModulation.BringToFront();
-			this._rdoBoostModulation.Text = Ini.ModulationName_Boost;
+			this._rdoBoostModulation.Text = Resources.ModulationName_Boost;
 			this._rdoBoostModulation.Parent = _pnlCircuit;
 			this._rdoBoostModulation.BringToFront();
-			this._rdoDownModulation.Text = Ini.ModulationName_Down;
+			this._rdoDownModulation.Text = Resources.ModulationName_Down;
 			this._rdoDownModulation.Parent = _pnlCircuit;
 			this._rdoDownModulation.BringToFront();
-			this._rdoMotorLockModulation.Text = Ini.ModulationName_MotorLock;
+			this._rdoMotorLockModulation.Text = Resources.ModulationName_MotorLock;
 			this._rdoMotorLockModulation.Parent = _pnlCircuit;
 			this._rdoMotorLockModulation.BringToFront();
 
 			// 共通部分
-			this._btnAcceptCircuit.Text = Ini.DesignForm_btnAcceptCircuit;
-			this._btnSimulate.Text = Ini.DesignForm_btnSimulate;
-			DefaultToolTip.SetToolTip(_btnAcceptCircuit, Ini.DesignForm_btnAcceptCircuit_ToolTip);
-			DefaultToolTip.SetToolTip(_btnSimulate, Ini.DesignForm_btnSimulate_ToolTip);
-			DefaultToolTip.SetToolTip(_btnLoadDesign, Ini.DesignForm_btnLoadDesign_ToolTip);
-			DefaultToolTip.SetToolTip(_btnSaveDesign, Ini.DesignForm_btnSaveDesign_ToolTip);
-			DefaultToolTip.SetToolTip(_btnSaveDesignAs, Ini.DesignForm_btnSaveDesignAs_ToolTip);
+			this._btnAcceptCircuit.Text = Resources.DesignForm_btnAcceptCircuit;
+			this._btnSimulate.Text = Resources.DesignForm_btnSimulate;
+			DefaultToolTip.SetToolTip(_btnAcceptCircuit, Resources.DesignForm_btnAcceptCircuit_ToolTip);
+			DefaultToolTip.SetToolTip(_btnSimulate, Resources.DesignForm_btnSimulate_ToolTip);
+			DefaultToolTip.SetToolTip(_btnLoadDesign, Resources.DesignForm_btnLoadDesign_ToolTip);
+			DefaultToolTip.SetToolTip(_btnSaveDesign, Resources.DesignForm_btnSaveDesign_ToolTip);
+			DefaultToolTip.SetToolTip(_btnSaveDesignAs, Resources.DesignForm_btnSaveDesignAs_ToolTip);
 
 			// 結果タブ
 			_ucConditionCondition.KeepValuesVisible = true; // Handle生成前に値保持を設定しないと、値はクリアされないが表示もされない。
@@ -129,35 +129,35 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 			_ucConditionCondition.SetTableLayoutPanel(CircuitType.NotSet, ModulationType.NotSet);
 			_ucResultCondition.SetTableLayoutPanel(CircuitType.NotSet, ModulationType.NotSet);
 			_ucGraphCondition.SetTableLayoutPanel(CircuitType.NotSet, ModulationType.NotSet);
-			_lblResultAlert.Text = Ini.DesignForm_lblResultAlert;
+			_lblResultAlert.Text = Resources.DesignForm_lblResultAlert;
 
 			// グラフタブ
-			_lblGraphType.Text = Ini.DesignForm_lblGraphType;
-			_lblGraphAxisX.Text = Ini.DesignForm_lblGraphAxisX;
-			_lblGraphAxisY.Text = Ini.DesignForm_lblGraphAxisY;
-			_lblGraphAxisY2.Text = Ini.DesignForm_lblGraphAxisY2;
-			_lblGraphAxisXMinRange.Text = Ini.DesignForm_lblGraphAxisXMinRange;
-			_lblGraphAxisXMaxRange.Text = Ini.DesignForm_lblGraphAxisXMaxRange;
-			_lblGraphAxisYMinRange.Text = Ini.DesignForm_lblGraphAxisYMinRange;
-			_lblGraphAxisYMaxRange.Text = Ini.DesignForm_lblGraphAxisYMaxRange;
-			_lblGraphAxisY2MinRange.Text = Ini.DesignForm_lblGraphAxisY2MinRange;
-			_lblGraphAxisY2MaxRange.Text = Ini.DesignForm_lblGraphAxisY2MaxRange;
-			_btnResetGraphRange.Text = Ini.DesignForm_btnResetGraphRange;
-			_btnSelectGraphDevice.Text = Ini.DesignForm_btnSelectGraphDevice;
-			_btnCopyGraphAsImage.Text = Ini.DesignForm_btnCopyGraphAsImage;
-			_btnSaveGraphAsPng.Text = Ini.DesignForm_btnSaveGraphAsPng;
-			_btnSaveResultAndGraphAsCsv.Text = Ini.DesignForm_btnSaveResultAndGraphAsCsv;
-			_btnSaveResultAsCsv.Text = Ini.DesignForm_btnSaveResultAsCsv;
+			_lblGraphType.Text = Resources.DesignForm_lblGraphType;
+			_lblGraphAxisX.Text = Resources.DesignForm_lblGraphAxisX;
+			_lblGraphAxisY.Text = Resources.DesignForm_lblGraphAxisY;
+			_lblGraphAxisY2.Text = Resources.DesignForm_lblGraphAxisY2;
+			_lblGraphAxisXMinRange.Text = Resources.DesignForm_lblGraphAxisXMinRange;
+			_lblGraphAxisXMaxRange.Text = Resources.DesignForm_lblGraphAxisXMaxRange;
+			_lblGraphAxisYMinRange.Text = Resources.DesignForm_lblGraphAxisYMinRange;
+			_lblGraphAxisYMaxRange.Text = Resources.DesignForm_lblGraphAxisYMaxRange;
+			_lblGraphAxisY2MinRange.Text = Resources.DesignForm_lblGraphAxisY2MinRange;
+			_lblGraphAxisY2MaxRange.Text = Resources.DesignForm_lblGraphAxisY2MaxRange;
+			_btnResetGraphRange.Text = Resources.DesignForm_btnResetGraphRange;
+			_btnSelectGraphDevice.Text = Resources.DesignForm_btnSelectGraphDevice;
+			_btnCopyGraphAsImage.Text = Resources.DesignForm_btnCopyGraphAsImage;
+			_btnSaveGraphAsPng.Text = Resources.DesignForm_btnSaveGraphAsPng;
+			_btnSaveResultAndGraphAsCsv.Text = Resources.DesignForm_btnSaveResultAndGraphAsCsv;
+			_btnSaveResultAsCsv.Text = Resources.DesignForm_btnSaveResultAsCsv;
 
 			// ファイルダイアログ
-			_ofdDesignFile.Title = Ini.DesignForm_ofdDesignFile;
+			_ofdDesignFile.Title = Resources.DesignForm_ofdDesignFile;
 			// Open and save use the same filter, so only two-level design files are offered.
 			_ofdDesignFile.Filter = AppEnvironments.DesignFileFilterAsTwoLevel;
-			_sfdDesignFile.Title = Ini.DesignForm_sfdDesignFile;
+			_sfdDesignFile.Title = Resources.DesignForm_sfdDesignFile;
 			_sfdDesignFile.Filter = AppEnvironments.DesignFileFilterAsTwoLevel;
-			_sfdPngGraphFile.Title = Ini.DesignForm_sfdPngGraphFile;
+			_sfdPngGraphFile.Title = Resources.DesignForm_sfdPngGraphFile;
 			_sfdPngGraphFile.Filter = AppEnvironments.PngGraphFileFilter;
-			_sfdCsvResultFile.Title = Ini.DesignForm_sfdCsvResultFile;
+			_sfdCsvResultFile.Title = Resources.DesignForm_sfdCsvResultFile;
 			_sfdCsvResultFile.Filter = AppEnvironments.CsvResultFileFilter;
 
 			// グラフコントロール
