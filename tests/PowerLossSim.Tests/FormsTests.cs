@@ -67,7 +67,7 @@ namespace PowerLossSim.Tests
                 Assert.Equal("XM2G300N120", dialog.ModuleName);
                 Assert.Equal("IGBT_MOD", dialog.DivisionName);
                 Assert.Equal("X7 1200V", dialog.SeriesName);
-                Assert.Equal(new[] { "XM2G300N120" }, dialog.DeplicatedModules.Select(m => m.Name));
+                Assert.Equal(new[] { "XM2G300N120" }, dialog.DuplicatedModules.Select(m => m.Name));
 
                 // OK stores the hide-not-recommended choice in the settings and closes with OK.
                 dialog.Show();

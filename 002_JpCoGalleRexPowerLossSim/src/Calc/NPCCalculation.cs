@@ -529,11 +529,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc {
                 }
                 // Gate-resistance correction factors. Here the recovery correction receives the
                 // on-side resistance passed by the caller.
-                double dtClacCorrectedValueOn = (double) modEnt
+                double dtCalcCorrectedValueOn = (double) modEnt
                     .GetEswOnFromRgEswOn((decimal) dtInputGateRegisterOn); // IGBT ON
-                double dtClacCorrectedValueOff = (double) modEnt
+                double dtCalcCorrectedValueOff = (double) modEnt
                     .GetEswOffFromRgEswOff((decimal) dtInputGateRegisterOff); // IGBT OFF
-                double dtClacCorrectedValueErr = (double) modEnt
+                double dtCalcCorrectedValueErr = (double) modEnt
                     .GetErrFromRgErr((decimal) dtInputGateRegisterErr, false); // FRD ERR
 
 
@@ -541,29 +541,29 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc {
                 // Each step's energy × Fo / 1000 adds that step's share to the cycle average.
                 // After all 360 steps each sum is the average value for the position.
                 modSimResult.dtPVCE += dtTr1Pvce * dtInputFo / 1000;
-                modSimResult.dtEon += dtTr1EonFcoRatio * dtInputFo / 1000 * dtEonRatio * dtClacCorrectedValueOn;
-                modSimResult.dtEoff += dtTr1EoffFcoRatio * dtInputFo / 1000 * dtEoffRatio * dtClacCorrectedValueOff;
+                modSimResult.dtEon += dtTr1EonFcoRatio * dtInputFo / 1000 * dtEonRatio * dtCalcCorrectedValueOn;
+                modSimResult.dtEoff += dtTr1EoffFcoRatio * dtInputFo / 1000 * dtEoffRatio * dtCalcCorrectedValueOff;
                 // dtEon_Eoff always equals the sum of the dtEon and dtEoff increments.
-                modSimResult.dtEon_Eoff += (dtTr1EonFcoRatio * dtEonRatio * dtClacCorrectedValueOn +
-                                            dtTr1EoffFcoRatio * dtEoffRatio * dtClacCorrectedValueOff) * dtInputFo /
+                modSimResult.dtEon_Eoff += (dtTr1EonFcoRatio * dtEonRatio * dtCalcCorrectedValueOn +
+                                            dtTr1EoffFcoRatio * dtEoffRatio * dtCalcCorrectedValueOff) * dtInputFo /
                                            1000;
 
                 modSimResult.dtPVF += dtDi1Pvce * dtInputFo / 1000;
                 modSimResult.dtPVF_sbd += dtDi1PvceRatio * dtInputFo / 1000;
-                modSimResult.dtEdsw += dtDi1ErrFcoRatio * dtInputFo / 1000 * dtErrRatio * dtClacCorrectedValueErr;
+                modSimResult.dtEdsw += dtDi1ErrFcoRatio * dtInputFo / 1000 * dtErrRatio * dtCalcCorrectedValueErr;
 
                 // Transistor total is switching plus conduction, diode total is recovery plus
                 // forward loss, and dtParm is both together.
-                modSimResult.dtPIGBT += (dtTr1EonFcoRatio * dtEonRatio * dtClacCorrectedValueOn +
-                                         dtTr1EoffFcoRatio * dtEoffRatio * dtClacCorrectedValueOff) * dtInputFo / 1000 +
+                modSimResult.dtPIGBT += (dtTr1EonFcoRatio * dtEonRatio * dtCalcCorrectedValueOn +
+                                         dtTr1EoffFcoRatio * dtEoffRatio * dtCalcCorrectedValueOff) * dtInputFo / 1000 +
                                         dtTr1Pvce * dtInputFo / 1000;
 
-                modSimResult.dtPFRD += dtDi1ErrFcoRatio * dtClacCorrectedValueErr * dtInputFo / 1000 * dtErrRatio +
+                modSimResult.dtPFRD += dtDi1ErrFcoRatio * dtCalcCorrectedValueErr * dtInputFo / 1000 * dtErrRatio +
                                        dtDi1Pvce * dtInputFo / 1000;
 
-                modSimResult.dtParm += (dtTr1EonFcoRatio * dtEonRatio * dtClacCorrectedValueOn +
-                                        dtTr1EoffFcoRatio * dtEoffRatio * dtClacCorrectedValueOff) * dtInputFo / 1000 +
-                                       dtTr1Pvce * dtInputFo / 1000 + (dtDi1ErrFcoRatio * dtClacCorrectedValueErr *
+                modSimResult.dtParm += (dtTr1EonFcoRatio * dtEonRatio * dtCalcCorrectedValueOn +
+                                        dtTr1EoffFcoRatio * dtEoffRatio * dtCalcCorrectedValueOff) * dtInputFo / 1000 +
+                                       dtTr1Pvce * dtInputFo / 1000 + (dtDi1ErrFcoRatio * dtCalcCorrectedValueErr *
                                                                        dtInputFo / 1000 * dtErrRatio +
                                                                        dtDi1Pvce * dtInputFo / 1000);
             }

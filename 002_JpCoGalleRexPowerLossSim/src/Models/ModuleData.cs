@@ -1388,7 +1388,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
         }
 
         // 指定した ジャンクションとケース間のインピーダンスの時間経過から、温度変化を求める
-        public decimal GetTimrFromRthJc(decimal Zth)
+        public decimal GetTimeFromRthJc(decimal Zth)
         {
             // Zth goes through CalculateValue1, and the paired GetZthFromRthJc passes Time through
             // CalculateValue2. The two Hsless curves below follow the same pairing.
@@ -1402,7 +1402,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
         }
 
         // 指定した ジャンクションからケースのインピーダンスの時間経過から、温度変化を求める Hsが無い場合
-        public decimal GetTimrFromRthJcHsless(decimal Zth)
+        public decimal GetTimeFromRthJcHsless(decimal Zth)
         {
             return this.RthJcHslessInfos.CalculateValue1(Zth);
         }
@@ -1414,7 +1414,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Models
         }
 
         // 指定した ジャンクションからケースのインピーダンスの時間経過から、温度変化を求める Hsが無い場合
-        public decimal GetTimrFromRthJaHsless(decimal Zth)
+        public decimal GetTimeFromRthJaHsless(decimal Zth)
         {
             return this.RthJaHslessInfos.CalculateValue1(Zth);
         }

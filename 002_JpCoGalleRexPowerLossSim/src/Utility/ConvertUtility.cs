@@ -33,25 +33,25 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
         /// </summary>
         /// <param name="value">変換対象string</param>
         /// <returns>doble値</returns>
-        public static double DoubleParseImprement(string value)
+        public static double DoubleParseImplement(string value)
         {
             // The text is first passed through ConvertDoubleStringMultilingual and then parsed
             // with the current culture.
             return double.Parse(ConvertDoubleStringMultilingual(value));
         }
 
-        public static double DoubleParseImprement(string value, NumberStyles style)
+        public static double DoubleParseImplement(string value, NumberStyles style)
         {
             // The same rewrite runs before style and provider are applied.
             return double.Parse(ConvertDoubleStringMultilingual(value), style);
         }
 
-        public static double DoubleParseImprement(string value, IFormatProvider provider)
+        public static double DoubleParseImplement(string value, IFormatProvider provider)
         {
             return double.Parse(ConvertDoubleStringMultilingual(value), provider);
         }
 
-        public static double DoubleParseImprement(string value, NumberStyles style, IFormatProvider provider)
+        public static double DoubleParseImplement(string value, NumberStyles style, IFormatProvider provider)
         {
             // The rewrite is decided by a current-culture parse with default style, independent of
             // the style and provider passed here. Text that already parses with them is used as is.
@@ -112,7 +112,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.Utility
             // DefaultDecimalNumberStyles allows only a leading sign and a decimal point. Thousands
             // separators, exponents and surrounding whitespace all fail, for example "1,000",
             // "1e3" or " 1". Bad text throws FormatException.
-            return ConvertUtility.DoubleParseImprement(value, ConvertUtility.DefaultDecimalNumberStyles, culture);
+            return ConvertUtility.DoubleParseImplement(value, ConvertUtility.DefaultDecimalNumberStyles, culture);
         }
 
         /// <summary>

@@ -312,7 +312,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             this.UpdateCircuitImage();
 
             var parent = (TwoLevelDesignForm)this.ParentForm;
-            parent.View.IsComplemetalOrSynchronous = this._chkSynchronous.Checked;
+            parent.View.IsComplementalOrSynchronous = this._chkSynchronous.Checked;
 
             // コンボボックス更新時と同様に、計算結果をクリア
             if (_chkSynchronous.Enabled == true)
@@ -431,7 +431,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// </summary>
         public void UpdateTempComboBoxForModule1(ModuleEntity module)
         {
-            this.DeplicatedModules = this.GetDeplicatedModules();
+            this.DuplicatedModules = this.GetDuplicatedModules();
             this.FillTempComboBox(this._cmbModule1Temp, module);
         }
 
@@ -453,7 +453,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             cmb.Items.Add(module.BaseInfo.TchValue);
             cmb.SelectedItem = cmb.Items[0];
 
-            foreach (var m in this.DeplicatedModules)
+            foreach (var m in this.DuplicatedModules)
             {
                 if (module.Name == m.Name)
                 {

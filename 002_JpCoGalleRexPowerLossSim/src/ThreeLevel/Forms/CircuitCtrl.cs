@@ -72,10 +72,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         #region システム(上記）
 
         /// <summary>
-        /// This list is independent of GetDeplicatedModules, which returns the dialog's list
+        /// This list is independent of GetDuplicatedModules, which returns the dialog's list
         /// without storing it here.
         /// </summary>
-        public System.Collections.Generic.List<ModuleEntity> DeplicatedModules { get; set; }
+        public System.Collections.Generic.List<ModuleEntity> DuplicatedModules { get; set; }
         /// <summary>
         /// 初期化
         /// </summary>
@@ -590,13 +590,13 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         #region メソッド
 
-        #region  GetDeplicatedModules
+        #region  GetDuplicatedModules
 
         /// <summary>
         /// 重複したモジュールを取得
         /// </summary>
         /// 
-        public List<ModuleEntity> GetDeplicatedModules()
+        public List<ModuleEntity> GetDuplicatedModules()
         {
             // The dialog is never shown. It is used only to compute the duplicate list over all
             // modules.
@@ -627,7 +627,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // depends on what was loaded there.
             dlg.Modules = AppEnvironments.ModuleData.Modules;
 
-            return dlg.DeplicatedModules;
+            return dlg.DuplicatedModules;
         }
 
         #endregion

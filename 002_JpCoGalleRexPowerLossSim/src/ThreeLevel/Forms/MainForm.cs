@@ -791,7 +791,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             // These two calls run before Show, so their effect is in place before the form's Load
             // event fires.
-            form.SetDeplicatedModules();
+            form.SetDuplicatedModules();
             form.UpdateUsingTempList();
             
             form.Show();
@@ -810,7 +810,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             form.Load += this.DesignForm_Load;
             form.FormClosed += DesignForm_FormClosed;
 
-            form.SetDeplicatedModules();
+            form.SetDuplicatedModules();
             form.UpdateUsingTempList();
 
             form.Show();
@@ -830,7 +830,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             form.Load += this.DesignForm_Load;
             form.FormClosed += DesignForm_FormClosed;
 
-            // This form gets neither SetDeplicatedModules nor UpdateUsingTempList, unlike the two
+            // This form gets neither SetDuplicatedModules nor UpdateUsingTempList, unlike the two
             // design forms.
             form.Show();
         }

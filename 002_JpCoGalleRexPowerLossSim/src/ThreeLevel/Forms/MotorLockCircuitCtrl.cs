@@ -404,7 +404,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             // The cast expects the control to be hosted on a TwoLevelDesignForm.
             var parent = (TwoLevelDesignForm)this.ParentForm;
-            parent.View.IsComplemetalOrSynchronous = this._chkSynchronous.Checked;
+            parent.View.IsComplementalOrSynchronous = this._chkSynchronous.Checked;
 
             // コンボボックス更新時と同様に、計算結果をクリア
             if (_chkSynchronous.Enabled == true)
@@ -632,10 +632,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // raises a module-changed event.
             this._cmbModule1Temp.SelectedItem = this._cmbModule1Temp.Items[0];
 
-            // DeplicatedModules is refreshed here, and UpdateTempComboBoxForModule2 reads the list
+            // DuplicatedModules is refreshed here, and UpdateTempComboBoxForModule2 reads the list
             // this call leaves behind.
-            this.DeplicatedModules = this.GetDeplicatedModules();
-            foreach (var m in this.DeplicatedModules)
+            this.DuplicatedModules = this.GetDuplicatedModules();
+            foreach (var m in this.DuplicatedModules)
             {
                 // Every entry with the same name adds its Tch as another choice. Item 0 is always
                 // the module's own Tch.
@@ -689,10 +689,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // when a lower module name is set.
             this._cmbModule2Temp.SelectedItem = this._cmbModule2Temp.Items[0];
 
-            // This reuses DeplicatedModules as last filled by UpdateTempComboBoxForModule1 and
+            // This reuses DuplicatedModules as last filled by UpdateTempComboBoxForModule1 and
             // does not refresh it. UpdateUsingTempList keeps that order by refreshing module 1
             // first.
-            foreach (var m in this.DeplicatedModules)
+            foreach (var m in this.DuplicatedModules)
             {
                 if (module.Name == m.Name)
                 {

@@ -2408,7 +2408,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
         /// <summary>
         /// Fills the combo with the module's own temperature first and selects it, then adds the
-        /// temperature of every entry from GetDeplicatedModules that has the same name. With one
+        /// temperature of every entry from GetDuplicatedModules that has the same name. With one
         /// entry the box is disabled and grey; with more it is enabled. A null module leaves the
         /// box untouched.
         /// </summary>
@@ -2424,7 +2424,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // Selecting item 0 after the clear raises SelectedIndexChanged, which writes this
             // temperature back into the design form's circuit view.
             comboBox.SelectedItem = comboBox.Items[0];
-            var deplicatedModules = GetDeplicatedModules();
+            var deplicatedModules = GetDuplicatedModules();
             foreach (var deplicatedModule in deplicatedModules)
             {
                 if (module.Name == deplicatedModule.Name)
@@ -2468,7 +2468,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// Every segment is switched on so the duplicate list covers the whole module library,
         /// whatever the selected module's segment.
         /// </summary>
-        public List<ModuleEntity> GetDeplicatedModules()
+        public List<ModuleEntity> GetDuplicatedModules()
         {
             var selectModuleDialog = new SelectModuleDialog();
             var criteria = new SelectModuleCriteria();
@@ -2491,7 +2491,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             criteria.IncludeCIBSegment = true;
             selectModuleDialog.Criteria = criteria;
             selectModuleDialog.Modules = AppEnvironments.ModuleData.Modules;
-            return selectModuleDialog.DeplicatedModules;
+            return selectModuleDialog.DuplicatedModules;
         }
 
         /// <summary>

@@ -573,7 +573,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// Holds every module whose Name repeats one earlier in Modules. It is refilled each time
         /// the module table is built.
         /// </summary>
-        public List<ModuleEntity> DeplicatedModules
+        public List<ModuleEntity> DuplicatedModules
         {
             get;
             set;
@@ -1508,13 +1508,13 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             // The pruning must run after every row is added, because it reads the rows back
             // through the view.
-            RemoveDeplicatedModuleFromDisplayedList();
+            RemoveDuplicatedModuleFromDisplayedList();
         }
 
         /// <summary>
         /// DataSetから型番が同じ物を除く
         /// </summary>
-        private void RemoveDeplicatedModuleFromDisplayedList()
+        private void RemoveDuplicatedModuleFromDisplayedList()
         {
             // Pass one walks Modules and records each module whose Name already appeared earlier.
             // The first module with a name is never recorded. Pass two walks the by-series view in
@@ -1533,7 +1533,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                     deplicatedModules.Add(module);
                 }
             }
-            DeplicatedModules = deplicatedModules;
+            DuplicatedModules = deplicatedModules;
 
             // DataSet内モジュールのtableを型数から取得
             // 重複を探すように'i'を入れていく

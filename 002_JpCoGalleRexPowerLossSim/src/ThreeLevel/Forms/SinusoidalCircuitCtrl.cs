@@ -427,11 +427,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // Selecting item 0 on a freshly cleared list raises SelectedIndexChanged. The handler
             // looks the module up again and raises ModuleChanged(1).
             _cmbModule1Temp.SelectedItem = _cmbModule1Temp.Items[0];
-            // DeplicatedModules is refreshed only here. UpdateTempComboBoxForModule2 reuses it, so
+            // DuplicatedModules is refreshed only here. UpdateTempComboBoxForModule2 reuses it, so
             // it sees the list from the last module 1 refresh.
-            DeplicatedModules = GetDeplicatedModules();
+            DuplicatedModules = GetDuplicatedModules();
 
-            foreach (ModuleEntity deplicatedModule in DeplicatedModules)
+            foreach (ModuleEntity deplicatedModule in DuplicatedModules)
             {
                 if (module.Name == deplicatedModule.Name)
                 {
@@ -488,7 +488,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             _cmbModule2Temp.Items.Clear();
             _cmbModule2Temp.Items.Add(module.BaseInfo.TchValue);
             _cmbModule2Temp.SelectedItem = _cmbModule2Temp.Items[0];
-            foreach (ModuleEntity deplicatedModule in DeplicatedModules)
+            foreach (ModuleEntity deplicatedModule in DuplicatedModules)
             {
                 if (module.Name == deplicatedModule.Name)
                 {

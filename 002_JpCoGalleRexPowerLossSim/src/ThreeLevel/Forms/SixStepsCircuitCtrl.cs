@@ -523,7 +523,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
       // The parent form must be a TwoLevelDesignForm, or this cast throws.
       TwoLevelDesignForm parentForm = (TwoLevelDesignForm)this.ParentForm;
-      parentForm.View.IsComplemetalOrSynchronous = this._chkComplemental.Checked;
+      parentForm.View.IsComplementalOrSynchronous = this._chkComplemental.Checked;
 
       // A disabled checkbox only mirrors state pushed in through UpdateCircuitPanel, so a change
       // made then does not cancel the simulation.
@@ -735,10 +735,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
       this._cmbModule1Temp.SelectedItem = this._cmbModule1Temp.Items[0];
 
       // Add duplicated module Tchs  
-      DeplicatedModules = GetDeplicatedModules();
+      DuplicatedModules = GetDuplicatedModules();
 
       // Each module with the same name adds its Tch as another choice.
-      foreach (var extraModule in DeplicatedModules)
+      foreach (var extraModule in DuplicatedModules)
       {
         if (module.Name == extraModule.Name)
         {
@@ -806,7 +806,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
       this._cmbModule2Temp.SelectedItem = this._cmbModule2Temp.Items[0];
 
       // Add duplicated module Tchs  
-      foreach (var extraModule in DeplicatedModules)
+      foreach (var extraModule in DuplicatedModules)
       {
         if (module.Name == extraModule.Name)
         {

@@ -243,7 +243,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             this._ucThreePhaseAnpcCircuit.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             threePhaseAnpcCircuitEntity1.ModulationType = ModulationType.NotSet;
             this._ucThreePhaseAnpcCircuit.Circuit = threePhaseAnpcCircuitEntity1;
-            this._ucThreePhaseAnpcCircuit.DeplicatedModules = null;
+            this._ucThreePhaseAnpcCircuit.DuplicatedModules = null;
             this._ucThreePhaseAnpcCircuit.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this._ucThreePhaseAnpcCircuit.Location = new System.Drawing.Point(0, 0);
             this._ucThreePhaseAnpcCircuit.Margin = new System.Windows.Forms.Padding(4);
@@ -332,7 +332,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             this._ucThreePhaseNpcType1Circuit.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
             this._ucThreePhaseNpcType1Circuit.AutoSize = true;
             this._ucThreePhaseNpcType1Circuit.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this._ucThreePhaseNpcType1Circuit.DeplicatedModules = null;
+            this._ucThreePhaseNpcType1Circuit.DuplicatedModules = null;
             this._ucThreePhaseNpcType1Circuit.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this._ucThreePhaseNpcType1Circuit.Location = new System.Drawing.Point(0, 0);
             this._ucThreePhaseNpcType1Circuit.Margin = new System.Windows.Forms.Padding(4);
@@ -384,7 +384,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // 
             this._ucThreePhaseNpcType2Circuit.AutoSize = true;
             this._ucThreePhaseNpcType2Circuit.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this._ucThreePhaseNpcType2Circuit.DeplicatedModules = null;
+            this._ucThreePhaseNpcType2Circuit.DuplicatedModules = null;
             this._ucThreePhaseNpcType2Circuit.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this._ucThreePhaseNpcType2Circuit.Location = new System.Drawing.Point(0, 0);
             this._ucThreePhaseNpcType2Circuit.Margin = new System.Windows.Forms.Padding(4);

@@ -406,9 +406,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         }
         #endregion
 
-        public void SetDeplicatedModules()
+        public void SetDuplicatedModules()
         {
-            // The dialog is never shown. It is used only to obtain DeplicatedModules, so Criteria
+            // The dialog is never shown. It is used only to obtain DuplicatedModules, so Criteria
             // and Modules must both be assigned before that property is read.
             var dialog = new SelectModuleDialog();
             var criteria = new SelectModuleCriteria();
@@ -435,7 +435,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             dialog.Criteria = criteria;
             dialog.Modules = AppEnvironments.ModuleData.Modules;
-            _ucConditionCircuit.DeplicatedModules = dialog.DeplicatedModules;
+            _ucConditionCircuit.DuplicatedModules = dialog.DuplicatedModules;
         }
 
         /// <summary>
@@ -619,8 +619,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// <param name="xEnable"></param>
         /// <param name="yLo"></param>
         /// <param name="yHi"></param>
-        /// <param name="yEnalbe"></param>
-        private void DrawHatch(decimal xLo,decimal xHi,bool xEnable,decimal yLo,decimal yHi,bool yEnalbe)
+        /// <param name="yEnable"></param>
+        private void DrawHatch(decimal xLo,decimal xHi,bool xEnable,decimal yLo,decimal yHi,bool yEnable)
         {
             // タイトルを消す
             _chtGraph.Titles[1].Visible = false;
@@ -684,7 +684,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 }
 
             //  Y軸斜線
-            if (yEnalbe == true)
+            if (yEnable == true)
                 {
                     // Y軸 低
                     if (py2 < toYPoint && py2 > fromYPoint)

@@ -423,13 +423,13 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // Items were added as TchValue objects, so the combo text is their ToString() and the
             // string comparison lines up.
             ModuleEntity module = ModuleData.FindModule(Module1Name, null);
-            if (this.DeplicatedModules == null)
+            if (this.DuplicatedModules == null)
             {
                 // If no duplicated list has been loaded, this returns before SetModule and
                 // OnModuleChanged, so picking a temperature changes nothing.
                 return;
             }
-            foreach (ModuleEntity module1 in DeplicatedModules)
+            foreach (ModuleEntity module1 in DuplicatedModules)
             {
                 if (module.Name == module1.Name)
                 {
@@ -487,11 +487,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             ComboBox cmb = (ComboBox)sender;
 
             ModuleEntity module = ModuleData.FindModule(Module3Name, null);
-            if (this.DeplicatedModules == null)
+            if (this.DuplicatedModules == null)
             {
                 return;
             }
-            foreach (ModuleEntity module3 in DeplicatedModules)
+            foreach (ModuleEntity module3 in DuplicatedModules)
             {
                 if (module.Name == module3.Name)
                 {
@@ -649,16 +649,16 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         {
             // The module's own Tch is always item 0. Setting SelectedItem after Clear moves the
             // index from -1 to 0, which raises SelectedIndexChanged. That handler therefore runs
-            // with the DeplicatedModules list from before the refresh below.
+            // with the DuplicatedModules list from before the refresh below.
             this._cmbModule1Temp.Items.Clear();
             this._cmbModule1Temp.Items.Add(module.BaseInfo.TchValue);
             this._cmbModule1Temp.SelectedItem = this._cmbModule1Temp.Items[0];
 
-            // Only this method refreshes DeplicatedModules. The module 3 list and both
+            // Only this method refreshes DuplicatedModules. The module 3 list and both
             // SelectedIndexChanged handlers reuse whatever was last loaded here.
-            this.DeplicatedModules = GetDeplicatedModules();
+            this.DuplicatedModules = GetDuplicatedModules();
 
-            foreach (ModuleEntity md in DeplicatedModules)
+            foreach (ModuleEntity md in DuplicatedModules)
             {
                 if (module.Name == md.Name)
                 {
@@ -752,12 +752,12 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             // With no list loaded, this returns before the Enabled and BackColor lines, so the
             // combo keeps its earlier enabled state but holds one item.
-            if (this.DeplicatedModules == null)
+            if (this.DuplicatedModules == null)
             {
                 return;
             }
 
-            foreach (ModuleEntity md in DeplicatedModules)
+            foreach (ModuleEntity md in DuplicatedModules)
             {
                 if (module.Name == md.Name)
                 {

@@ -876,9 +876,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             _cmbModule1Temp.SelectedItem = _cmbModule1Temp.Items[0];
 
             // Every other entry with the same name adds its dataset as a further choice.
-            DeplicatedModules = GetDeplicatedModules();
+            DuplicatedModules = GetDuplicatedModules();
 
-            foreach (var item in DeplicatedModules)
+            foreach (var item in DuplicatedModules)
             {
                 if (module.Name == item.Name)
                 {
@@ -934,9 +934,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 _cmbModule2Temp.Items.Add(module.BaseInfo.TchValue);
                 _cmbModule2Temp.SelectedItem = _cmbModule2Temp.Items[0];
 
-                DeplicatedModules = GetDeplicatedModules();
+                DuplicatedModules = GetDuplicatedModules();
 
-                foreach (var item in DeplicatedModules)
+                foreach (var item in DuplicatedModules)
                 {
                     if (module.Name == item.Name)
                     {
@@ -1012,9 +1012,9 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             _cmbModule5Temp.Items.Add(module.BaseInfo.TchValue);
             _cmbModule5Temp.SelectedItem = _cmbModule5Temp.Items[0];
 
-            DeplicatedModules = GetDeplicatedModules();
+            DuplicatedModules = GetDuplicatedModules();
 
-            foreach(var item in DeplicatedModules)
+            foreach(var item in DuplicatedModules)
             {
                 if(module.Name == item.Name)
                 {

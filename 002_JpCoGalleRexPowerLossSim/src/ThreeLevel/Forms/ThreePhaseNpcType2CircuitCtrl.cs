@@ -712,11 +712,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // ModuleChanged and refills the phase-4 combo.
             _cmbModule1Temp.SelectedItem = _cmbModule1Temp.Items[0];
 
-            // Only this method refreshes DeplicatedModules. UpdateTempComboBoxForModule2 reads the
+            // Only this method refreshes DuplicatedModules. UpdateTempComboBoxForModule2 reads the
             // list as last stored here, so phase 1 has to be filled before phase 2 when both
             // change.
-            DeplicatedModules = GetDeplicatedModules();
-            foreach(var dplModule in DeplicatedModules)
+            DuplicatedModules = GetDuplicatedModules();
+            foreach(var dplModule in DuplicatedModules)
             {
                 if(module.Name == dplModule.Name)
                 {
@@ -772,7 +772,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // no phase-2 module is set.
             _cmbModule2Temp.SelectedItem = _cmbModule2Temp.Items[0];
 
-            foreach (var dplModule in DeplicatedModules)
+            foreach (var dplModule in DuplicatedModules)
             {
                 if (module.Name == dplModule.Name)
                 {

@@ -285,13 +285,13 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         {
             _ucConditionCondition.KeepValues = false;
             View.ModulationType = ModulationType;
-            SelectedRadioBotunTextSizeChg();
+            SelectedRadioButtonTextSizeChange();
         }
 
         /// <summary>
         /// 選択モジュールのFontだけ大きくする
         /// </summary>
-        private void SelectedRadioBotunTextSizeChg()
+        private void SelectedRadioButtonTextSizeChange()
         {
             // Every call creates two new Font objects. Every modulation button gets the normal
             // bold font, and then only the selected one is enlarged.

@@ -9,7 +9,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private void DrawHatch(decimal xLo, decimal xHi, bool xEnable, decimal yLo,decimal yHi, bool yEnalbe) 
+        private void DrawHatch(decimal xLo, decimal xHi, bool xEnable, decimal yLo,decimal yHi, bool yEnable) 
         {
             // タイトルを非表示にする
             _chtGraph.Titles[1].Visible = false;
@@ -58,7 +58,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 }
             }
 
-            if (yEnalbe)
+            if (yEnable)
             {
                 // 描画エリアが範囲内なら塗りつぶし
                 if (y2 < yMin && y2 > yMax)

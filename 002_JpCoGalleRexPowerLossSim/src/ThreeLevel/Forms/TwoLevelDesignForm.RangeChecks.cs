@@ -70,11 +70,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         /// <summary>
         /// 重複したモジュール（同じ型名で Tch 違い）の一覧を条件画面の回路図に設定します。
         /// </summary>
-        public void SetDeplicatedModules()
+        public void SetDuplicatedModules()
         {
             if (_ucConditionCircuit != null)
             {
-                _ucConditionCircuit.DeplicatedModules = _ucConditionCircuit.GetDeplicatedModules();
+                _ucConditionCircuit.DuplicatedModules = _ucConditionCircuit.GetDuplicatedModules();
             }
         }
 

@@ -131,7 +131,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.IO
             {
                 // The same flag is labelled as complemental action for SixSteps and as synchronous
                 // rectification for Chopper.
-                var yesno = designView.IsComplemetalOrSynchronous ? "YES" : "NO";
+                var yesno = designView.IsComplementalOrSynchronous ? "YES" : "NO";
                 switch (designView.CircuitType)
                 {
                     case CircuitType.SixSteps:

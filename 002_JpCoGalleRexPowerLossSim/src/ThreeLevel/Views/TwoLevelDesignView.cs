@@ -206,7 +206,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views
                 // Marks the design edited and drops any accepted circuit, results and entered
                 // conditions. The transistor condition list is refilled for the new circuit.
                 this.IsEdited = true;
-                this.IsComplemetalOrSynchronous = false;
+                this.IsComplementalOrSynchronous = false;
                 this.CancelAcceptCircuit();
                 this.FillGraphDevices();
                 this.ConditionView.FillTransistorConditionViews();
@@ -318,7 +318,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views
 
         TwoLevelDesignEntity SimulationDesign { get; set; }
 
-        public bool IsComplemetalOrSynchronous { get; set; }
+        public bool IsComplementalOrSynchronous { get; set; }
 #endregion
 
         #endregion
@@ -1356,7 +1356,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Views
             // always has two entries and index 1 is always valid.
             ModuleEntity module2 = (!string.IsNullOrEmpty(this.CircuitView.Module2Name))
                 ? (AppEnvironments.ModuleData.FindModule(this.CircuitView.Module2Name, this.CircuitView.Module2TchValue))
-                : (module1); // module2.IsComplemetalOrSynchronous の場合、Module1と Module2 が同一となるのでその場合はnullではなく、Module1を渡す
+                : (module1); // module2.IsComplementalOrSynchronous の場合、Module1と Module2 が同一となるのでその場合はnullではなく、Module1を渡す
             moduleList.Add(module2);
 
             return moduleList;
