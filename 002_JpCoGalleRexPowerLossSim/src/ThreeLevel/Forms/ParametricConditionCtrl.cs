@@ -2424,12 +2424,12 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // Selecting item 0 after the clear raises SelectedIndexChanged, which writes this
             // temperature back into the design form's circuit view.
             comboBox.SelectedItem = comboBox.Items[0];
-            var deplicatedModules = GetDuplicatedModules();
-            foreach (var deplicatedModule in deplicatedModules)
+            var duplicatedModules = GetDuplicatedModules();
+            foreach (var duplicatedModule in duplicatedModules)
             {
-                if (module.Name == deplicatedModule.Name)
+                if (module.Name == duplicatedModule.Name)
                 {
-                    comboBox.Items.Add(deplicatedModule.BaseInfo.TchValue);
+                    comboBox.Items.Add(duplicatedModule.BaseInfo.TchValue);
                 }
             }
 

@@ -1521,7 +1521,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // its current sort and filter order and collects the index of each row whose column 3
             // value repeats an earlier row's.
             List<string> moduleNamesByBaseInfo = new List<string>();
-            List<ModuleEntity> deplicatedModules = new List<ModuleEntity>();
+            List<ModuleEntity> duplicatedModules = new List<ModuleEntity>();
             foreach (var module in Modules)
             {
                 if (!moduleNamesByBaseInfo.Contains(module.Name))
@@ -1530,10 +1530,10 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 }
                 else
                 {
-                    deplicatedModules.Add(module);
+                    duplicatedModules.Add(module);
                 }
             }
-            DuplicatedModules = deplicatedModules;
+            DuplicatedModules = duplicatedModules;
 
             // DataSet内モジュールのtableを型数から取得
             // 重複を探すように'i'を入れていく

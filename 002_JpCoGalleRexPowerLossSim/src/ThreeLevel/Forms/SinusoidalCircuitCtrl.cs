@@ -431,11 +431,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // it sees the list from the last module 1 refresh.
             DuplicatedModules = GetDuplicatedModules();
 
-            foreach (ModuleEntity deplicatedModule in DuplicatedModules)
+            foreach (ModuleEntity duplicatedModule in DuplicatedModules)
             {
-                if (module.Name == deplicatedModule.Name)
+                if (module.Name == duplicatedModule.Name)
                 {
-                    _cmbModule1Temp.Items.Add(deplicatedModule.BaseInfo.TchValue);
+                    _cmbModule1Temp.Items.Add(duplicatedModule.BaseInfo.TchValue);
                 }
             }
             // A single temperature set leaves nothing to choose, so the combo is locked and
@@ -488,11 +488,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             _cmbModule2Temp.Items.Clear();
             _cmbModule2Temp.Items.Add(module.BaseInfo.TchValue);
             _cmbModule2Temp.SelectedItem = _cmbModule2Temp.Items[0];
-            foreach (ModuleEntity deplicatedModule in DuplicatedModules)
+            foreach (ModuleEntity duplicatedModule in DuplicatedModules)
             {
-                if (module.Name == deplicatedModule.Name)
+                if (module.Name == duplicatedModule.Name)
                 {
-                    _cmbModule2Temp.Items.Add(deplicatedModule.BaseInfo.TchValue);
+                    _cmbModule2Temp.Items.Add(duplicatedModule.BaseInfo.TchValue);
                 }
             }
 
