@@ -536,20 +536,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var fileName = Path.GetFileNameWithoutExtension(_sfdPngGraphFile.FileName);
             var pngFilePath = Path.Combine(filePath, fileName + AppEnvironments.PngGraphFileExtension);
             var csvFilePath = Path.Combine(filePath, fileName + AppEnvironments.CsvResultFileAndGraphFileExtension);
-            var graphSeries = new List<GraphSeriesView>();
-            foreach (var series in _chtGraph.Series)
-            {
-                if (series.Enabled)
-                {
-                    var graphSery = new GraphSeriesView(series.Name);
-                    graphSery.IsAxisYSecondary = series.YAxisType == AxisType.Secondary;
-                    foreach (var point in series.Points)
-                    {
-                        graphSery.Points.Add(new GraphSeriesPointView(point.XValue, point.YValues[0]));
-                    }
-                    graphSeries.Add(graphSery);
-                }
-            }
+            var graphSeries = CreateGraphSeriesViews();
 
             DialogResult tryAgain;
             // The CSV is written first, and the PNG only after the CSV succeeds. Any answer other
@@ -582,6 +569,18 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var filePath = Path.GetDirectoryName(_sfdCsvResultFile.FileName);
             var fileName = Path.GetFileNameWithoutExtension(_sfdCsvResultFile.FileName);
             var csvFilePath = Path.Combine(filePath, fileName + AppEnvironments.CsvResultFileAndGraphFileExtension);
+            var graphSeries = CreateGraphSeriesViews();
+
+            var saveGraphAsCsvResult = View.TrySaveGraphAsCsv(csvFilePath, graphSeries);
+            if (saveGraphAsCsvResult.Failed)
+            {
+                ShowCommandResult(saveGraphAsCsvResult);
+                return;
+            }
+        }
+
+        private List<GraphSeriesView> CreateGraphSeriesViews()
+        {
             var graphSeries = new List<GraphSeriesView>();
 
             // Only enabled series are exported. Each point keeps its X value and its first Y
@@ -599,13 +598,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                     graphSeries.Add(graphSery);
                 }
             }
-
-            var saveGraphAsCsvResult = View.TrySaveGraphAsCsv(csvFilePath, graphSeries);
-            if (saveGraphAsCsvResult.Failed)
-            {
-                ShowCommandResult(saveGraphAsCsvResult);
-                return;
-            }
+            return graphSeries;
         }
         #endregion
 

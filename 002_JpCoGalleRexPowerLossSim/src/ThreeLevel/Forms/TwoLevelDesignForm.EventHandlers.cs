@@ -517,21 +517,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // base name in the same folder.
             var pngGraphFilePath = Path.Combine(directoryName, saveFileNameWithoutExtension + AppEnvironments.PngGraphFileExtension);
             var csvGraphFilePath = Path.Combine(directoryName, saveFileNameWithoutExtension + AppEnvironments.CsvResultFileAndGraphFileExtension);
-            var graphSeriesView = new List<GraphSeriesView>();
-            foreach (var series in _chtGraph.Series)
-            {
-                if (!series.Enabled)
-                {
-                    continue;
-                }
-                var graphSeriesViewItem = new GraphSeriesView(series.Name);
-                graphSeriesViewItem.IsAxisYSecondary = series.YAxisType == AxisType.Secondary;
-                foreach (var point in series.Points)
-                {
-                    graphSeriesViewItem.Points.Add(new GraphSeriesPointView(point.XValue, point.YValues[0]));
-                }
-                graphSeriesView.Add(graphSeriesViewItem);
-            }
+            var graphSeriesView = CreateGraphSeriesViews();
             DialogResult dialogResult;
             // Writing is retried for as long as the user picks Retry. The PNG is written only
             // after the CSV save succeeds, so a failed attempt leaves no PNG behind.
@@ -561,6 +547,18 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             var directoryName = Path.GetDirectoryName(_sfdCsvResultFile.FileName);
             var saveFileNameWithoutExtension = Path.GetFileNameWithoutExtension(_sfdCsvResultFile.FileName);
             var csvGraphFilePath = Path.Combine(directoryName, saveFileNameWithoutExtension + AppEnvironments.CsvResultFileAndGraphFileExtension);
+            var graphSeriesView = CreateGraphSeriesViews();
+
+            var result = View.TrySaveGraphAsCsv(csvGraphFilePath, graphSeriesView);
+            if (result.Failed)
+            {
+                ShowCommandResult(result);
+                return;
+            }
+        }
+
+        private List<GraphSeriesView> CreateGraphSeriesViews()
+        {
             var graphSeriesView = new List<GraphSeriesView>();
             // Only enabled series are exported, and only the first Y value of each point is
             // written. The secondary-axis flag keeps Y and Y2 series apart in the file.
@@ -578,13 +576,7 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
                 }
                 graphSeriesView.Add(graphSeriesViewItem);
             }
-
-            var result = View.TrySaveGraphAsCsv(csvGraphFilePath, graphSeriesView);
-            if (result.Failed)
-            {
-                ShowCommandResult(result);
-                return;
-            }
+            return graphSeriesView;
         }
 
         public void SaveResultAsCsvButton_Click(object sender, EventArgs e)
