@@ -269,14 +269,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             // With no resolver, loading the file fetches no external DTDs or entities, so only the
             // file itself is read.
             xmldoc.XmlResolver = null;
-            try
+            if (!TryLoadDesignXml(xmldoc, View.RecentDesign1FilePath))
             {
-                xmldoc.Load(View.RecentDesign1FilePath);
-            }
-            catch (XmlException)
-            {
-                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
-                    Properties.Resources.MessageText_W0009);
                 return;
             }
             // The last top-level node of the file decides the route. When its name is
@@ -345,14 +339,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
 
             System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
             xmldoc.XmlResolver = null;
-            try
+            if (!TryLoadDesignXml(xmldoc, View.RecentDesign2FilePath))
             {
-                xmldoc.Load(View.RecentDesign2FilePath);
-            }
-            catch (XmlException)
-            {
-                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
-                    Properties.Resources.MessageText_W0009);
                 return;
             }
             if (xmldoc.LastChild.Name != "Parametric")
@@ -412,14 +400,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             }
             System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
             xmldoc.XmlResolver = null;
-            try
+            if (!TryLoadDesignXml(xmldoc, View.RecentDesign3FilePath))
             {
-                xmldoc.Load(View.RecentDesign3FilePath);
-            }
-            catch (XmlException)
-            {
-                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
-                    Properties.Resources.MessageText_W0009);
                 return;
             }
             if (xmldoc.LastChild.Name != "Parametric")
@@ -459,6 +441,25 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
         }
 
         /// <summary>
+        /// Loads a design file's XML. A file that is not well-formed XML gets the invalid-format
+        /// warning, the one the design readers give for it, and false.
+        /// </summary>
+        private bool TryLoadDesignXml(System.Xml.XmlDocument xmldoc, string filePath)
+        {
+            try
+            {
+                xmldoc.Load(filePath);
+            }
+            catch (XmlException)
+            {
+                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
+                    Properties.Resources.MessageText_W0009);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Design from file from MainForm.
         /// </summary>
         /// <param name="sender">
@@ -487,14 +488,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.ThreeLevel.Forms
             }
             System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
             xmldoc.XmlResolver = null;
-            try
+            if (!TryLoadDesignXml(xmldoc, sourceFilePath))
             {
-                xmldoc.Load(sourceFilePath);
-            }
-            catch (XmlException)
-            {
-                MessageBoxWrapper.ShowWarning(this, AppEnvironments.AppTitle,
-                    Properties.Resources.MessageText_W0009);
                 return;
             }
             if (xmldoc.LastChild.Name != "Parametric")
