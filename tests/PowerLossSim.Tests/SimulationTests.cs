@@ -131,6 +131,10 @@ namespace PowerLossSim.Tests
             Assert.True(result.DiodeResults[4].PValue > 0);
             // The outer diodes mirror each other, half a cycle apart: the lower one recovers too.
             AssertLoseAlikeOverTheCycle(result.DiodeResults[0], result.DiodeResults[3]);
+
+            // The clamp diodes recover as the outer switches turn on: their gate resistance sets that loss.
+            design.Condition.TransistorConditions[0].RgOnValue *= 4;
+            Assert.NotEqual(result.DiodeResults[4].PValue, design.Simulate(false, false, false, false).DiodeResults[4].PValue);
         }
 
         [Fact]

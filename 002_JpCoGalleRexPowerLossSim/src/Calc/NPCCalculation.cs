@@ -34,8 +34,8 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc {
                 var dtInputFo = simCon.dtInputFo;
 
                 // Positions 0 and 3 take the Tr1 gate resistances, and 1 and 2 take the Tr2
-                // values. Positions 4 and 5 get zero because their transistor current stays zero,
-                // so their switching terms vanish anyway.
+                // values. The clamp diodes at 4 and 5 recover when the outer switches turn on, so
+                // their recovery loss is corrected with the Tr1 values.
                 var dtGateRegisterOn = new double[moduleNum];
                 var dtGateRegisterOff = new double[moduleNum];
 
@@ -51,11 +51,11 @@ namespace Jp.Co.GalleRex.PowerLossSim.Calc {
                 dtGateRegisterOn[3] = simCon.dtInputGateRegisterTr1On;
                 dtGateRegisterOff[3] = simCon.dtInputGateRegisterTr1Off;
 
-                dtGateRegisterOn[4] = 0;
-                dtGateRegisterOff[4] = 0;
+                dtGateRegisterOn[4] = simCon.dtInputGateRegisterTr1On;
+                dtGateRegisterOff[4] = simCon.dtInputGateRegisterTr1Off;
 
-                dtGateRegisterOn[5] = 0;
-                dtGateRegisterOff[5] = 0;
+                dtGateRegisterOn[5] = simCon.dtInputGateRegisterTr1On;
+                dtGateRegisterOff[5] = simCon.dtInputGateRegisterTr1Off;
 
                 // These checks only return false and leave the results untouched. They run before
                 // InitialSimulationResult, so a short array never wipes previous results.
